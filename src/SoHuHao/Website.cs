@@ -1,0 +1,1272 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Data;
+using System.Threading;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Web;
+using Microsoft.Win32;
+using System.Windows.Forms;
+using Client.ProductPicker;
+
+namespace SoHuHao {
+    // 发布网站的基类
+    public abstract class Website {
+        private System.Threading.Thread sendTd;        // 线程
+        private System.Net.CookieContainer mCookie;    // 网站的Cookie
+        private BiaoTi curBt;                          // 当前标题
+        private ChanPin curCp;                         // 当前产品
+        private string fujiaStr;                       // 附加字符串
+        private int descriptionLength = 120;           // 默认描述的长度
+        private NeiRong curNr;                         // 当前内容
+
+        private string c1Str;
+        private string c2Str;
+        private string c3Str;
+        private string c4Str;
+
+        private string a1Str;
+        private string a2Str;
+        private string a3Str;
+
+        private string className = "";                          // 名称
+        private bool isRemove = false;                          // 是否删除
+        private System.Windows.Forms.MethodInvoker addBiaoTiTssl = null;
+        private SoHuHao.InvokDelegate.StringHandler outStr = null;                // 缓冲输出
+        private SoHuHao.InvokDelegate.GetChanPinHandler getChanPin = null;        // 获取一个产品
+        private SoHuHao.InvokDelegate.OutLogHandler outLog = null;                // 结果输出
+        private SoHuHao.InvokDelegate.SwitchHandler sendSwitch = null;            // 开关
+
+        // 图片列表
+        private List<string> imgList;
+        // 从数据库读取 img 填充到 imgList
+        public void ReLoadImgs() {
+            imgList = new List<string>();
+            DataAccess da = new DataAccess();
+            DataTable dt = da.GetTable(string.Format(Properties_Resources.Website_TextContent00, this.curCp.Id));
+            foreach (DataRow row in dt.Rows) {
+                string imgUrl = row[Properties_Resources.Website_TextContent01].ToString().Trim();
+                if (imgUrl != "") {
+                    imgList.Add(imgUrl);
+                }
+            }
+        }
+
+        // 直接获取一组乱序图片
+        public List<string> GetRndImgs() {
+            TextHelper.DaLuan<string>(imgList);
+            return imgList;
+        }
+
+        private string websiteName;   // 发布的网站名称
+        // 上传图片
+        public abstract string UpdateImg(string fileName, string chanPinName);
+        public abstract string AddMsg(); // 主要运行代码
+        public abstract System.Net.CookieContainer Login(string userName, string userPass, out string str);  // 登录代码
+
+        // 图片下载后替换目录名称
+        public virtual string GetFullImgUrl(string imgUrl) {
+            return imgUrl;
+        }
+
+        // 乱序句子列表
+        private List<string> rndJuZiList;
+
+        private List<string> rndCiYuList;
+
+        // 从数据库加载到 rndJuZiList
+        public void ReLoadRndJuZi() {
+            rndJuZiList = new List<string>();
+            DataAccess da = new DataAccess();
+            DataTable dt = da.GetTable(Properties_Resources.Website_TextContent02);
+            foreach (DataRow row in dt.Rows) {
+                string juzi = row[Properties_Resources.Website_TextContent03].ToString();
+                int bl = juzi.IndexOf(Properties_Resources.Website_TextContent04);
+                int br = juzi.IndexOf(Properties_Resources.Website_TextContent05);
+                if (bl != -1 && br != -1) {
+                    juzi = juzi.Substring(bl + 6, br - bl - 6);
+                }
+                rndJuZiList.Add(juzi);
+            }
+        }
+
+        // 从数据库加载 RndCiYu
+        public void ReLoadCiYu() {
+            rndCiYuList = new List<string>();
+            DataAccess da = new DataAccess();
+            DataTable dt = da.GetTable(Properties_Resources.Website_TextContent06);
+            foreach (DataRow row in dt.Rows) {
+                string juzi = row["Content"].ToString();
+                rndCiYuList.Add(juzi);
+            }
+        }
+
+        // 乱序获取词语
+        public List<string> GetRndCiYu() {
+            TextHelper.DaLuan<string>(rndCiYuList);
+            return rndCiYuList;
+        }
+
+        // 乱序获取句子
+        public List<string> GetRndJuZi() {
+            TextHelper.DaLuan<string>(rndJuZiList);
+            return rndJuZiList;
+        }
+
+        // 内容列表
+        private List<NeiRong> neiRongList;
+        // 从数据库加载
+        public void ReLoadNeiRong() {
+            neiRongList = new List<NeiRong>();
+            DataAccess da = new DataAccess();
+            DataTable dt = da.GetTable(string.Format(Properties_Resources.Website_TextContent07, this.curCp.Id));
+            foreach (DataRow row in dt.Rows) {
+                string juzi = row["Content"].ToString();
+                int bl = juzi.IndexOf(Properties_Resources.Website_TextContent08);
+                int br = juzi.IndexOf(Properties_Resources.Website_TextContent09);
+                if (bl != -1 && br != -1) {
+                    juzi = juzi.Substring(bl + 6, br - bl - 6);
+                }
+                neiRongList.Add(new NeiRong(row["Id"].ToString(), juzi, row["LastTime"].ToString()));
+            }
+        }
+        // 随机获取描述内容
+        public List<NeiRong> GetNeiRong() {
+            TextHelper.DaLuan<NeiRong>(neiRongList);
+            return neiRongList;
+        }
+
+
+        // 文字列表
+        private List<TextReplacement> wenZiList;
+        // 从数据库加载文字
+        public void ReLoadWenZi() {
+            DataAccess da = new DataAccess();
+            DataTable dt = da.GetTable(Properties_Resources.Website_TextContent10);
+            wenZiList = new List<TextReplacement>();
+            foreach (DataRow row in dt.Rows) {
+                wenZiList.Add(new TextReplacement(row["OldWenZi"].ToString(), row["NewWenZi"].ToString(), row["Status"].ToString()));
+            }
+        }
+
+        public void SendComplate() {
+            if (this.curBt != null) {
+                curBt.SendComplate();
+            }
+
+            if (this.curCp != null) {
+                curCp.SendComplate();
+            }
+        }
+
+        // 记录一个发布成功的文件
+        public void SendOK(string str) {
+            ShopState.SentCount++;
+            // 保存设置
+            ShopState.SaveSettings();
+            SendComplate();
+            Log li = new Log(Properties_Resources.Website_TextContent11, this.curBt.BiaoTiName, str, this.curNr.Id, System.DateTime.Now);
+            this.OnLog(li);
+        }
+
+        public void SendErr(string errContent) {
+            SendComplate();
+            Log li = new Log("失败", this.curBt.BiaoTiName, errContent, this.curNr.Id, System.DateTime.Now);
+            this.OnLog(li);
+        }
+
+        // 随机 Sleep 
+        public void ThreadSleep() {
+            System.Random ran = new System.Random(System.Environment.TickCount);
+
+            int subInd = System.Math.Max(ShopState.ItemCount, ShopState.UserRank);
+            int minInd = System.Math.Min(ShopState.ItemCount, ShopState.UserRank);
+
+            Thread.Sleep(ran.Next(minInd, subInd) * 1000);
+        }
+
+        // 获取下一个标题 , 并设置为正在发送
+        public BiaoTi GetBiaoTi() {
+            DataAccess da = new DataAccess();
+            System.Data.DataRow row = da.GetRow(Properties_Resources.Website_TextContent12 + this.curCp.Id + Properties_Resources.Website_TextContent13);
+            if (row != null) {
+                return new BiaoTi(row[Properties_Resources.Website_TextContent14].ToString(), row[Properties_Resources.Website_TextContent15].ToString(), row[Properties_Resources.Website_TextContent16].ToString(), row[Properties_Resources.Website_TextContent17].ToString(), row[Properties_Resources.Website_TextContent18].ToString(), row[Properties_Resources.Website_TextContent19].ToString(), (SendState)row[Properties_Resources.Website_TextContent20]);
+            } else
+                return null;
+        }
+
+        public virtual void GetPostUrl() { }
+        // c1 c2 c3 c4 的指向提取
+        public void GetCStr() {
+            DataAccess da = new DataAccess(Application.StartupPath + Properties_Resources.Website_TextContent21 + this.className + Properties_Resources.Website_TextContent22);
+            System.Data.DataTable dt = da.GetTable(Properties_Resources.Website_TextContent23 + this.c1Id + Properties_Resources.Website_TextContent24);
+            if (dt.Rows.Count > 0) {
+                this.c1Str = dt.Rows[0][Properties_Resources.Website_TextContent25].ToString();
+            }
+
+            if (c2Id != Properties_Resources.ParamNotFind) {
+                System.Data.DataTable dt2 = da.GetTable(Properties_Resources.Website_TextContent26 + this.c2Id + Properties_Resources.Website_TextContent27);
+                if (dt2.Rows.Count > 0) {
+                    this.c2Str = dt2.Rows[0][Properties_Resources.Website_TextContent28].ToString();
+                }
+            }
+
+            if (c3Id != Properties_Resources.ParamNotFind) {
+                System.Data.DataTable dt3 = da.GetTable(Properties_Resources.Website_TextContent29 + this.c3Id + Properties_Resources.Website_TextContent30);
+                if (dt3.Rows.Count > 0) {
+                    this.c3Str = dt3.Rows[0][Properties_Resources.Website_TextContent31].ToString();
+                }
+            }
+
+            if (c4Id != Properties_Resources.ParamNotFind) {
+                System.Data.DataTable dt4 = da.GetTable(Properties_Resources.Website_TextContent32 + this.c4Id + Properties_Resources.Website_TextContent33);
+                if (dt4.Rows.Count > 0) {
+                    this.c4Str = dt4.Rows[0][Properties_Resources.Website_TextContent34].ToString();
+                }
+            }
+
+        }
+
+        // A1 A2 A3 的指向提取
+        public void GetAStr() {
+            DataAccess da = new DataAccess();
+
+            System.Data.DataTable dt = da.GetTable(Properties_Resources.Website_TextContent35 + this.a1Id + Properties_Resources.Website_TextContent36);
+            if (dt.Rows.Count > 0) {
+                this.a1Str = dt.Rows[0][Properties_Resources.Website_TextContent37].ToString();
+            }
+
+            if (a2Id != Properties_Resources.ParamNotFind) {
+                System.Data.DataTable dt2 = da.GetTable(Properties_Resources.Website_TextContent38 + this.a2Id + Properties_Resources.Website_TextContent39);
+                if (dt2.Rows.Count > 0) {
+                    this.a2Str = dt2.Rows[0][Properties_Resources.Website_TextContent40].ToString();
+                }
+            }
+
+            if (a3Id != Properties_Resources.ParamNotFind) {
+                System.Data.DataTable dt3 = da.GetTable(Properties_Resources.Website_TextContent41 + this.a3Id + Properties_Resources.Website_TextContent42);
+                if (dt3.Rows.Count > 0) {
+                    this.a3Str = dt3.Rows[0][Properties_Resources.Website_TextContent43].ToString();
+                }
+            }
+        }
+
+        public int GetTotalNoSend() {
+            DataAccess da = new DataAccess();
+
+            return da.GetRsCount( Properties_Resources.Website_TextContent44 );
+        }
+
+        // 启动
+        public virtual void Run() {
+            // 是否处于暂停时间
+            if ((ShopState.IsSelected) && ( System.DateTime.Now <= System.Convert.ToDateTime(ShopState.Note))) {
+                OutLogStr( Properties_Resources.Website_TextContent45, Properties_Resources.Website_TextContent46 + ShopState.Note + Properties_Resources.Website_TextContent47);
+            }
+
+            // 登录
+            if (this.Login() == null) {
+                OutLogStr(Properties_Resources.Website_TextContent48, Properties_Resources.Website_TextContent49);
+                this.OnSendSwitch(false); // 线程结束
+                return;
+            }
+
+            this.GetPostUrl();
+
+            while (true) {
+                // 当前是否在暂停
+                while ((ShopState.IsSelected) && (System.DateTime.Now <= System.Convert.ToDateTime(ShopState.Note))) {
+                    System.Threading.Thread.Sleep(1000);
+                }
+
+                // 检查是否要停止
+                if (ShopState.IsLoaded == false) {
+                    return;
+                }
+
+                // 无数据
+                if (this.GetTotalNoSend() == 0) {
+                    OutLogStr(Properties_Resources.Website_TextContent51, Properties_Resources.Website_TextContent52);
+                    OnSendSwitch(false);
+                    return;
+                }
+
+                // 检查是否已满
+                if (ShopState.SentCount >= ShopState.SecondScore) {
+                    OutLogStr(Properties_Resources.Website_TextContent53, Properties_Resources.Website_TextContent54 + ShopState.SentCount.ToString() + Properties_Resources.Website_TextContent55);
+                    OnSendSwitch(false);
+                    return;
+                }
+
+                // 获取产品
+                this.curCp = GetChanPin();
+                if (curCp == null) {
+                    OutLogStr(GetType().Name, Properties_Resources.Website_TextContent57);
+                    OnSendSwitch(false);
+                    return;
+                }
+                // 获取信息标题
+                this.curBt = GetBiaoTi();
+                // 如果信息标题为空
+                if (curBt == null) {
+                    this.curCp.SendComplate();
+                    curCp.FreshListItem();
+                    OutLogStr(curCp.ChanPinName, Properties_Resources.Website_TextContent58 + curCp.ChanPinName + Properties_Resources.Website_TextContent59);
+                    ThreadSleep();
+                    continue;
+                }
+
+                // 获取一个描述
+                ReLoadNeiRong();
+                List<NeiRong> neiRongList = GetNeiRong();
+                if (neiRongList.Count == 0) {
+                    this.OutLogStr(Properties_Resources.Website_TextContent61, Properties_Resources.Website_TextContent62 + curCp.ChanPinName + Properties_Resources.Website_TextContent63);
+                    ThreadSleep();
+                    continue;
+                }
+                NeiRong neiRong = neiRongList[0];
+                this.curNr = neiRong;
+                ReLoadImgs();
+                ReLoadRndJuZi();
+                ReLoadCiYu();
+                ReLoadWenZi();// 加载文字
+
+                // 发送一篇文章至当前站点的代码
+                string str = AddMsg();
+
+                // 如果返回 ServerMustDown
+                if (str == Properties_Resources.ServerMustDown) {
+                    if (((ShopState.ExpiryDate + (System.DateTime.Now - ShopState.StartTime)) - System.DateTime.Today).TotalHours > 1d) {
+                        break;  // 超出时间线程结束
+                    }
+                }
+
+                if (this.IsFirstSleep == false) {
+                    ThreadSleep();
+                }
+                // 检查线程状态
+                if (ShopState.IsFirstRun) {
+                    break;
+                }
+            }
+        }
+
+        // 重新加载属性
+        public void ReLoadShuXing() {
+            DataAccess da = new DataAccess();
+            System.Data.DataRow row = da.GetRow( Properties_Resources.Website_TextContent64 );
+            this.bianHaoStr = row["BianHaoStr"].ToString();
+            this.kw1Str = row["Kw1Str"].ToString();
+            this.kw2Str = row["Kw2Str"].ToString();
+            this.kw3Str = row["Kw3Str"].ToString();
+            this.youXiaoQi = row["YouXiaoQi"].ToString();
+            this.xingHao = row["XingHao"].ToString();
+            this.pinPai = row["XiHao"].ToString();
+            this.danJia = row["YouJi"].ToString();
+            this.faHuo = row["HanShu"].ToString();
+            this.yunShu = row["FayunDi"].ToString();
+            this.chanDi = row["QiYunLiang"].ToString();
+            this.leiBie = row["DanWei"].ToString();
+            this.guiGe = row["JiaGe"].ToString();
+            this.danWei = row["QiDingLiang"].ToString();
+            this.jiaGe = row["ZongLiang"].ToString();
+            this.qiDingLiang = row["XiaoYu"].ToString();
+            this.zongLiang = row["YouShi"].ToString();
+            this.tuiJian = row["TuiJian"].ToString();
+            this.a1Id = row["A1Str"].ToString();
+            this.a2Id = row["A2Str"].ToString();
+            this.a3Id = row["A3Str"].ToString();
+            this.youShi = row["YouJian"].ToString();
+        }
+
+        // 重新加载类型
+        public void ReLoadFenLei() {
+            DataAccess da = new DataAccess();
+            System.Data.DataRow row = da.GetRow(string.Format(Properties_Resources.Website_TextContent65, this.className));
+            msgType = row["MsgType"].ToString();
+            c1Id = row["C1Str"].ToString();
+            c2Id = row["C2Str"].ToString();
+            c3Id = row["C3Str"].ToString();
+            c4Id = row["C4Str"].ToString();
+            c5Id = row["C5Str"].ToString();
+            this.fujiaStr = row["FujiaStr"].ToString();
+        }
+
+        //============================  url utf8,GB2312  ============================
+
+        // utf8编码
+        public string EncodeUtf8(string str) {
+            return System.Web.HttpUtility.UrlEncode(str, System.Text.Encoding.UTF8);
+        }
+
+        // GB2312编码
+        public string EncodeGb2312(string str) {
+            return System.Web.HttpUtility.UrlEncode(str, System.Text.Encoding.GetEncoding( Properties_Resources.Website_TextContent66 ));
+        }
+
+        // 要先获取句子
+        public virtual string TiHuan(string str) {
+
+            //替换随机句子
+            List<string> juzi = GetRndJuZi();
+            if (juzi.Count > 0) {
+                int juziInd = 0;
+                while (str.Contains(Properties_Resources.Website_TextContent67)) {
+                    if (juziInd >= juzi.Count) {
+                        juziInd = 0;
+                    }
+                    str = TextHelper.Replace(str, Properties_Resources.Website_TextContent67, juzi[juziInd], 1);
+                    juziInd++;
+                }
+            } else {
+                str = str.Replace(Properties_Resources.Website_TextContent67, "");
+            }
+
+            //替换随机词语
+            List<string> ciyu = GetRndCiYu();
+            if (ciyu.Count > 0) {
+                int ciyuInd = 0;
+                while (str.Contains(Properties_Resources.Website_TextContent71)) {
+                    if (ciyuInd >= ciyu.Count) {
+                        ciyuInd = 0;
+                    }
+                    str = TextHelper.Replace(str, Properties_Resources.Website_TextContent71, ciyu[ciyuInd], 1);
+                    ciyuInd++;
+                }
+            } else {
+                str = str.Replace(Properties_Resources.Website_TextContent71, "");
+            }
+
+
+            //乱字符[随机字母]
+            while (str.Contains(Properties_Resources.Website_TextContent75)) {
+                str = TextHelper.Replace(str, Properties_Resources.Website_TextContent75, TextHelper.GetARandWord(), 1);
+            }
+
+            //乱数字[随机数字]
+            while (str.Contains(Properties_Resources.Website_TextContent77)) {
+                str = TextHelper.Replace(str, Properties_Resources.Website_TextContent77, TextHelper.GetARandNum(), 1);
+            }
+
+            //乱标点字符[特殊字符]
+            while (str.Contains(Properties_Resources.Website_TextContent79)) {
+                str = TextHelper.Replace(str, Properties_Resources.Website_TextContent79, TextHelper.GetATeShuWord(), 1);
+            }
+
+            //替换图片
+            List<string> imgs = GetRndImgs();
+            if (imgs.Count > 0) {
+                int imgInd = 0;
+                while (str.Contains(Properties_Resources.Website_TextContent81)) {
+                    if (imgInd >= imgs.Count) {
+                        imgInd = 0;
+                    }
+
+                    string imgUrl = GetFullImgUrl(imgs[imgInd]);
+
+                    string imgRnd = Properties_Resources.Website_TextContent83 + imgUrl + Properties_Resources.Website_TextContent84;
+
+                    str = TextHelper.Replace(str, Properties_Resources.Website_TextContent81, imgRnd, 1);
+                    imgInd++;
+                }
+            } else {
+                str = str.Replace(Properties_Resources.Website_TextContent81, "");
+            }
+
+            // 内容替换
+            foreach (TextReplacement wenzi in this.wenZiList) {
+                str = str.Replace(wenzi.OldWenZi, wenzi.NewWenZi);
+            }
+
+            str = str.Replace(Properties_Resources.Website_TextContent86, this.curBt.BiaoTiName);
+            str = str.Replace(Properties_Resources.Website_TextContent87, this.curBt.Param1);
+            str = str.Replace(Properties_Resources.Website_TextContent88, this.curBt.Param2);
+            str = str.Replace(Properties_Resources.Website_TextContent89, this.curBt.Param3);
+
+            str = str.Replace(Properties_Resources.Website_TextContent90, this.curCp.ChanPinName);
+
+            return str;
+        }
+
+        public virtual string Utf8TiHuan(string str) {
+
+
+            //替换随机句子
+            List<string> juzi = GetRndJuZi();
+            if (juzi.Count > 0) {
+                int juziInd = 0;
+                while (str.Contains( EncodeUtf8( Properties_Resources.Website_TextContent91 ) )) {
+                    if (juziInd >= juzi.Count) {
+                        juziInd = 0;
+                    }
+                    str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.Website_TextContent91), EncodeUtf8(juzi[juziInd]), 1);
+                    juziInd++;
+                }
+            } else {
+                str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent91), "");
+            }
+
+            //替换随机词语
+            List<string> ciyu = GetRndCiYu();
+            if (ciyu.Count > 0) {
+                int ciyuInd = 0;
+                while (str.Contains(EncodeUtf8(Properties_Resources.Website_TextContent95))) {
+                    if (ciyuInd >= ciyu.Count) {
+                        ciyuInd = 0;
+                    }
+                    str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.Website_TextContent95), EncodeUtf8(ciyu[ciyuInd]), 1);
+                    ciyuInd++;
+                }
+            } else {
+                str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent95), "");
+            }
+
+            //乱字符
+            while (str.Contains(EncodeUtf8(Properties_Resources.Website_TextContent99))) {
+                str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.Website_TextContent99), TextHelper.GetARandWord(), 1);
+            }
+
+            //乱数字
+            while (str.Contains(EncodeUtf8(Properties_Resources.Website_TextContent101))) {
+                str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.Website_TextContent101), TextHelper.GetARandNum(), 1);
+            }
+
+            //乱标点字符
+            while (str.Contains(EncodeUtf8(Properties_Resources.Website_TextContent103))) {
+                str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.Website_TextContent103), TextHelper.GetATeShuWord(), 1);
+            }
+
+            //替换图片
+            List<string> imgs = GetRndImgs();
+            if (imgs.Count > 0) {
+                int imgInd = 0;
+                while (str.Contains(EncodeUtf8(Properties_Resources.Website_TextContent105))) {
+                    if (imgInd >= imgs.Count) {
+                        imgInd = 0;
+                    }
+
+                    string imgUrl = GetFullImgUrl(imgs[imgInd]);
+
+                    string imgRnd = Properties_Resources.Website_TextContent107 + imgUrl + Properties_Resources.Website_TextContent108;
+
+                    str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.Website_TextContent105), EncodeUtf8(imgRnd), 1);
+                    imgInd++;
+                }
+            } else {
+                str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent105), "");
+            }
+
+            // 内容替换
+            foreach (TextReplacement wenzi in this.wenZiList) {
+                str = str.Replace(EncodeUtf8(wenzi.OldWenZi), EncodeUtf8(wenzi.NewWenZi));
+            }
+
+            str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent110), EncodeUtf8(this.curBt.BiaoTiName));
+            str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent111), EncodeUtf8(this.curBt.Param1));
+            str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent112), EncodeUtf8(this.curBt.Param2));
+            str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent113), EncodeUtf8(this.curBt.Param3));
+
+            str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent114), EncodeUtf8(this.curCp.ChanPinName));
+
+            return str;
+        }
+
+        // 登录
+        public virtual System.Net.CookieContainer Login() {
+            string str;
+
+            while (true) {
+                this.mCookie = this.Login(ShopState.SiteName, ShopState.Password, out str);
+
+                if (str == Properties_Resources.Website_TextContent115) {
+                    System.Threading.Thread.Sleep(600000);
+                    continue;
+                } else {
+                    break;
+                }
+            }
+
+            if (mCookie != null) {
+                return mCookie;
+            }
+            return null;
+        }
+
+        #region 属性
+        public System.Threading.Thread SendTd {
+            get { return this.sendTd; }
+            set { this.sendTd = value; }
+        }
+
+        public System.Net.CookieContainer Cookie {
+            get { return this.mCookie; }
+            set { this.mCookie = value; }
+        }
+
+        // 附加字符串
+        public string FujiaStr {
+            get { return this.fujiaStr; }
+            set { this.fujiaStr = value; }
+        }
+
+        public BiaoTi CurBt {
+            get { return this.curBt; }
+            set { this.curBt = value; }
+        }
+
+        public ChanPin CurCp {
+            get { return this.curCp; }
+            set { this.curCp = value; }
+        }
+
+        // 默认描述的长度
+        public int DescriptionLength {
+            get { return descriptionLength; }
+            set { descriptionLength = value; }
+        }
+
+        // 描述
+        public string Description {
+            get {
+                if (ChContent.Length >= DescriptionLength)
+                    return ChContent.Substring(0, DescriptionLength) + "...";
+                else
+                    return ChContent + "...";
+            }
+        }
+
+        public string UtfDescription {
+            get { return EncodeUtf8(Description); }
+        }
+
+        public string GbDescription {
+            get { return EncodeGb2312(Description); }
+        }
+
+        // 标题
+        public string BiaoTiName {
+            get { return this.curBt.BiaoTiName + FujiaStr; }
+        }
+        public string UtfBiaoTiName {
+            get { return EncodeUtf8(TiHuan(this.curBt.BiaoTiName + FujiaStr)); }
+        }
+        public string GbBiaoTiName {
+            get { return EncodeGb2312(TiHuan(this.curBt.BiaoTiName + FujiaStr)); }
+        }
+        public string ThBiaoTiName {
+            get { return TiHuan(this.curBt.BiaoTiName + FujiaStr); }
+        }
+
+
+        // 当前内容
+        public NeiRong CurNr {
+            get { return this.curNr; }
+            set { this.curNr = value; }
+        }
+        // utf-8内容
+        public string UtfContent {
+            get { return EncodeUtf8(TiHuan(this.curNr.Content)); }
+        }
+        public string GbContent {
+            get { return EncodeGb2312(TiHuan(this.curNr.Content)); }
+        }
+        public string ThContent {
+            get { return TiHuan(this.curNr.Content); }
+        }
+        public string ChContent {
+            get {
+                return TextHelper.ClearHTML(TiHuan(this.curNr.Content)).Replace( Properties_Resources.Website_TextContent116, Properties_Resources.Website_TextContent117 ).Replace( Properties_Resources.Website_TextContent118, Properties_Resources.Website_TextContent119 ).Replace( Properties_Resources.Website_TextContent120, Properties_Resources.Website_TextContent121 ).Replace( Properties_Resources.Website_TextContent122, Properties_Resources.Website_TextContent123 );
+            }
+        }
+        public string UtfChContent {
+            get { return EncodeUtf8(ChContent); }
+        }
+        public string GbChContent {
+            get { return EncodeGb2312(ChContent); }
+        }
+
+        private string bianHaoStr;
+        // 编号
+        public string BianHao {
+            get { return this.bianHaoStr; }
+            set { this.bianHaoStr = value; }
+        }
+        // utf-8编码
+        public string UtfBianHao {
+            get { return EncodeUtf8(TiHuan(this.bianHaoStr)); }
+        }
+        public string GbBianHao {
+            get { return EncodeGb2312(TiHuan(this.bianHaoStr)); }
+        }
+        public string ThBianHao {
+            get { return TiHuan(this.bianHaoStr); }
+        }
+
+        private string kw1Str;
+        // 关键词1
+        public string Keyword1 {
+            get { return this.kw1Str; }
+            set { this.kw1Str = value; }
+        }
+        // utf-8编码
+        public string Utf8Keyword1 {
+            get { return EncodeUtf8(TiHuan(this.kw1Str)); }
+        }
+        public string Gb2312Keyword1 {
+            get { return EncodeGb2312(TiHuan(this.kw1Str)); }
+        }
+        public string ReplacedKeyword1 {
+            get { return TiHuan(this.kw1Str); }
+        }
+
+        private string kw2Str;
+        // 关键词2
+        public string Keyword2 {
+            get { return this.kw2Str; }
+            set { this.kw2Str = value; }
+        }
+        // utf-8编码
+        public string Utf8Keyword2 {
+            get { return EncodeUtf8(TiHuan(this.kw2Str)); }
+        }
+        public string Gb2312Keyword2 {
+            get { return EncodeGb2312(TiHuan(this.kw2Str)); }
+        }
+        public string ReplacedKeyword2 {
+            get { return TiHuan(this.kw2Str); }
+        }
+
+        private string kw3Str;
+        // 关键词3
+        public string Keyword3 {
+            get { return this.kw3Str; }
+            set { this.kw3Str = value; }
+        }
+        // utf-8编码
+        public string Utf8Keyword3 {
+            get { return EncodeUtf8(TiHuan(this.kw3Str)); }
+        }
+        public string Gb2312Keyword3 {
+            get { return EncodeGb2312(TiHuan(this.kw3Str)); }
+        }
+        public string ReplacedKeyword3 {
+            get { return TiHuan(this.kw3Str); }
+        }
+
+        private string youXiaoQi;
+        // 有效期
+        public string ValidPeriod {
+            get { return this.youXiaoQi; }
+            set { this.youXiaoQi = value; }
+        }
+        // utf-8编码
+        public string Utf8ValidPeriod {
+            get { return EncodeUtf8(TiHuan(this.youXiaoQi)); }
+        }
+        public string Gb2312ValidPeriod {
+            get { return EncodeGb2312(TiHuan(this.youXiaoQi)); }
+        }
+        public string ReplacedValidPeriod {
+            get { return TiHuan(this.youXiaoQi); }
+        }
+
+        private string xingHao;
+        // 型号
+        public string XingHao {
+            get { return this.xingHao; }
+            set { this.xingHao = value; }
+        }
+        // utf-8编码
+        public string UtfXingHao {
+            get { return EncodeUtf8(TiHuan(this.xingHao)); }
+        }
+        public string GbXingHao {
+            get { return EncodeGb2312(TiHuan(this.xingHao)); }
+        }
+        public string ThXingHao {
+            get { return TiHuan(this.xingHao); }
+        }
+
+        private string pinPai;
+        // 品牌
+        public string PinPai {
+            get { return this.pinPai; }
+            set { this.pinPai = value; }
+        }
+        // utf-8编码
+        public string UtfPinPai {
+            get { return EncodeUtf8(TiHuan(this.pinPai)); }
+        }
+        public string GbPinPai {
+            get { return EncodeGb2312(TiHuan(this.pinPai)); }
+        }
+        public string ThPinPai {
+            get { return TiHuan(this.pinPai); }
+        }
+
+        private string danJia;
+        // 单价
+        public string UnitPrice {
+            get { return this.danJia; }
+            set { this.danJia = value; }
+        }
+        // utf-8编码
+        public string UtfDanJia {
+            get { return EncodeUtf8(TiHuan(this.danJia)); }
+        }
+        public string Gb2312UnitPrice {
+            get { return EncodeGb2312(TiHuan(this.danJia)); }
+        }
+        public string ReplacedUnitPrice {
+            get { return TiHuan(this.danJia); }
+        }
+
+        private string faHuo;
+        // 发货
+        public string Dispatch {
+            get { return this.faHuo; }
+            set { this.faHuo = value; }
+        }
+        // utf-8编码
+        public string UtfFaHuo {
+            get { return EncodeUtf8(TiHuan(this.faHuo)); }
+        }
+        public string Gb2312Dispatch {
+            get { return EncodeGb2312(TiHuan(this.faHuo)); }
+        }
+        public string ReplacedDispatch {
+            get { return TiHuan(this.faHuo); }
+        }
+
+        private string yunShu;
+        // 运输
+        public string Transport {
+            get { return this.yunShu; }
+            set { this.yunShu = value; }
+        }
+        // utf-8编码
+        public string UtfYunShu {
+            get { return EncodeUtf8(TiHuan(this.yunShu)); }
+        }
+        public string Gb2312Transport {
+            get { return EncodeGb2312(TiHuan(this.yunShu)); }
+        }
+        public string ReplacedTransport {
+            get { return TiHuan(this.yunShu); }
+        }
+
+        private string chanDi;
+        // 产地
+        public string ChanDi {
+            get { return this.chanDi; }
+            set { this.chanDi = value; }
+        }
+        // utf-8编码
+        public string UtfChanDi {
+            get { return EncodeUtf8(TiHuan(this.chanDi)); }
+        }
+        public string GbChanDi {
+            get { return EncodeGb2312(TiHuan(this.chanDi)); }
+        }
+        public string ThChanDi {
+            get { return TiHuan(this.chanDi); }
+        }
+
+        private string leiBie;
+        // 类别
+        public string Category {
+            get { return this.leiBie; }
+            set { this.leiBie = value; }
+        }
+        // utf-8编码
+        public string UtfLeiBie {
+            get { return EncodeUtf8(TiHuan(this.leiBie)); }
+        }
+        public string Gb2312Category {
+            get { return EncodeGb2312(TiHuan(this.leiBie)); }
+        }
+        public string ReplacedCategory {
+            get { return TiHuan(this.leiBie); }
+        }
+
+        private string guiGe;
+        // 规格
+        public string Specification {
+            get { return this.guiGe; }
+            set { this.guiGe = value; }
+        }
+        public string UtfGuiGe {
+            get { return EncodeUtf8(TiHuan(this.guiGe)); }
+        }
+        public string Gb2312Specification {
+            get { return EncodeGb2312(TiHuan(this.guiGe)); }
+        }
+        public string ReplacedSpecification {
+            get { return TiHuan(this.guiGe); }
+        }
+
+        private string danWei;
+        // 单位
+        public string Unit {
+            get { return this.danWei; }
+            set { this.danWei = value; }
+        }
+        // utf-8编码
+        public string Utf8Unit {
+            get { return EncodeUtf8(TiHuan(this.danWei)); }
+        }
+        public string Gb2312Unit {
+            get { return EncodeGb2312(TiHuan(this.danWei)); }
+        }
+        public string ReplacedUnit {
+            get { return TiHuan(this.danWei); }
+        }
+
+        private string jiaGe;
+        //价格
+        public string Price {
+            get { return this.jiaGe; }
+            set { this.jiaGe = value; }
+        }
+        // utf-8编码
+        public string UtfJiaGe {
+            get { return EncodeUtf8(TiHuan(this.jiaGe)); }
+        }
+        public string Gb2312Price {
+            get { return EncodeGb2312(TiHuan(this.jiaGe)); }
+        }
+        public string ReplacedPrice {
+            get { return TiHuan(this.jiaGe); }
+        }
+
+        private string qiDingLiang;
+        // 起订量
+        public string QiDingLiang {
+            get { return this.qiDingLiang; }
+            set { this.qiDingLiang = value; }
+        }
+        // utf-8编码
+        public string UtfQiDingLiang {
+            get { return EncodeUtf8(TiHuan(this.qiDingLiang)); }
+        }
+        public string GbQiDingLiang {
+            get { return EncodeGb2312(TiHuan(this.qiDingLiang)); }
+        }
+        public string ThQiDingLiang {
+            get { return TiHuan(this.qiDingLiang); }
+        }
+
+        private string zongLiang;
+        // 总量
+        public string ZongLiang {
+            get { return this.zongLiang; }
+            set { this.zongLiang = value; }
+        }
+        // utf-8编码
+        public string UtfZongLiang {
+            get { return EncodeUtf8(TiHuan(this.zongLiang)); }
+        }
+        public string GbZongLiang {
+            get { return EncodeGb2312(TiHuan(this.zongLiang)); }
+        }
+        public string ThZongLiang {
+            get { return TiHuan(this.zongLiang); }
+        }
+
+        private string tuiJian;
+        // 推荐
+        public string TuiJian {
+            get { return this.tuiJian; }
+            set { this.tuiJian = value; }
+        }
+        // utf-8编码
+        public string UtfTuiJian {
+            get { return EncodeUtf8(TiHuan(this.tuiJian)); }
+        }
+        public string GbTuiJian {
+            get { return EncodeGb2312(TiHuan(this.tuiJian)); }
+        }
+        public string ThTuiJian {
+            get { return TiHuan(this.tuiJian); }
+        }
+
+
+        private string youShi;
+        // 优势
+        public string Advantage {
+            get { return this.youShi; }
+            set { this.youShi = value; }
+        }
+        // utf-8编码
+        public string UtfYouShi {
+            get { return EncodeUtf8(TiHuan(this.youShi)); }
+        }
+        public string Gb2312Advantage {
+            get { return EncodeGb2312(TiHuan(this.youShi)); }
+        }
+        public string ReplacedAdvantage {
+            get { return TiHuan(this.youShi); }
+        }
+
+
+
+        private string a1Id;
+        public string Id1 {
+            get { return this.a1Id; }
+            set { this.a1Id = value; }
+        }
+
+        public string UtfA1Id {
+            get { return EncodeUtf8( TiHuan( this.a1Id ) ); }
+        }
+        public string Gb2312Id1 {
+            get { return EncodeGb2312( TiHuan( this.a1Id ) ); }
+        }
+        public string ReplacedId1 {
+            get { return TiHuan( this.a1Id ); }
+        }
+
+        private string a2Id;
+        public string Id2 {
+            get { return this.a2Id; }
+            set { this.a2Id = value; }
+        }
+
+        public string UtfA2Id {
+            get { return EncodeUtf8( TiHuan( this.a2Id ) ); }
+        }
+        public string Gb2312Id2 {
+            get { return EncodeGb2312( TiHuan( this.a2Id ) ); }
+        }
+        public string ReplacedId2 {
+            get { return TiHuan( this.a2Id ); }
+        }
+
+        private string a3Id;
+        public string Id3 {
+            get { return this.a3Id; }
+            set { this.a3Id = value; }
+        }
+
+        public string UtfA3Id {
+            get { return EncodeUtf8( TiHuan( this.a3Id ) ); }
+        }
+        public string Gb2312Id3 {
+            get { return EncodeGb2312( TiHuan( this.a3Id ) ); }
+        }
+        public string ReplacedId3 {
+            get { return TiHuan( this.a3Id ); }
+        }
+
+        private string msgType;
+        public string MsgType {
+            get { return this.msgType; }
+            set { this.msgType = value; }
+        }
+
+        private string c1Id;
+        public string CatId1 {
+            get { return this.c1Id; }
+            set { this.c1Id = value; }
+        }
+
+        private string c2Id;
+        public string CatId2 {
+            get { return this.c2Id; }
+            set { this.c2Id = value; }
+        }
+
+        private string c3Id;
+        public string CatId3 {
+            get { return this.c3Id; }
+            set { this.c3Id = value; }
+        }
+
+        private string c4Id;
+        public string CatId4 {
+            get { return this.c4Id; }
+            set { this.c4Id = value; }
+        }
+
+        private string c5Id;
+        public string CatId5 {
+            get { return this.c5Id; }
+            set { this.c5Id = value; }
+        }
+
+
+
+        public string A1Str {
+            get { return this.a1Str; }
+            set { this.a1Str = value; }
+        }
+
+        public string A2Str {
+            get { return this.a2Str; }
+            set { this.a2Str = value; }
+        }
+
+        public string A3Str {
+            get { return this.a3Str; }
+            set { this.a3Str = value; }
+        }
+
+        public string C1Str {
+            get { return this.c1Str; }
+            set { this.c1Str = value; }
+        }
+
+        public string C2Str {
+            get { return this.c2Str; }
+            set { this.c2Str = value; }
+        }
+
+        public string C3Str {
+            get { return this.c3Str; }
+            set { this.c3Str = value; }
+        }
+
+        public string C4Str {
+            get { return this.c4Str; }
+            set { this.c4Str = value; }
+        }
+
+
+        // 是否第一次休眠
+        private bool isFirstSleep = false;
+        public bool IsFirstSleep {
+            get { return this.isFirstSleep; }
+            set { this.isFirstSleep = value; }
+        }
+
+        // 是否不变
+        private bool isLockC1Id = false;
+        public bool IsLockC1Id {
+            get { return this.isLockC1Id; }
+            set { this.isLockC1Id = value; }
+        }
+
+        // 是否不变
+        public virtual List<Category> GetLockC1s() {
+            return new List<Category>();
+        }
+
+        public string ClassName {
+            get { return this.className; }
+            set { this.className = value; }
+        }
+
+        public bool IsRemove {
+            get { return this.isRemove; }
+            set { this.isRemove = value; }
+        }
+
+        public InvokDelegate.StringHandler OutStr {
+            get { return this.outStr; }
+            set { this.outStr = value; }
+        }
+
+        // 触发一个事件
+        public void OnOutput(string str) {
+            if (this.OutStr != null) {
+                OutStr(str);
+            }
+        }
+
+        public InvokDelegate.GetChanPinHandler GetChanPin {
+            get { return this.getChanPin; }
+            set { this.getChanPin = value; }
+        }
+
+        public ChanPin OnGetBiaoTi() {
+            return this.GetChanPin();
+        }
+
+        public InvokDelegate.OutLogHandler OutLog {
+            get { return this.outLog; }
+            set { this.outLog = value; }
+        }
+
+        // 触发一个事件
+        public void OnLog(Log log) {
+            if (this.OutLog != null) {
+                OutLog(log);
+            }
+        }
+
+        // 触发一个事件
+        public void OutLogStr(string logTitle, string logContent) {
+            Log li = new Log(Properties_Resources.Website_TextContent126, logTitle, logContent, "", System.DateTime.Now );
+            this.OnLog(li);
+        }
+
+        public MethodInvoker AddBiaoTiTssl {
+            get { return this.addBiaoTiTssl; }
+            set { this.addBiaoTiTssl = value; }
+        }
+
+        // 触发一个事件
+        public void OnAddBiaoTiTssl() {
+            if (this.AddBiaoTiTssl != null) {
+                AddBiaoTiTssl();
+            }
+        }
+
+        public InvokDelegate.SwitchHandler SendSwitch {
+            get { return this.sendSwitch; }
+            set { this.sendSwitch = value; }
+        }
+
+        // 触发一个事件
+        public void OnSendSwitch(bool flag) {
+            if (this.SendSwitch != null) {
+                SendSwitch(flag);
+            }
+        }
+        #endregion
+
+        // 网站名称
+        public string WebsiteName {
+            get { return websiteName; }
+            set { websiteName = value; }
+        }
+
+        // 乱序句子列表
+        public List<string> RndJuZiList {
+            get { return rndJuZiList; }
+            set { rndJuZiList = value; }
+        }
+
+        public List<string> RndCiYuList {
+            get { return rndCiYuList; }
+            set { rndCiYuList = value; }
+        }
+
+        // 内容列表
+        public List<NeiRong> NeiRongList {
+            get { return neiRongList; }
+            set { neiRongList = value; }
+        }
+
+        // 文字列表
+        public List<TextReplacement> WenZiList {
+            get { return wenZiList; }
+            set { wenZiList = value; }
+        }
+
+        // 图片列表
+        public List<string> ImgList {
+            get { return imgList; }
+            set { imgList = value; }
+        }
+
+
+        public Website() {
+            this.DescriptionLength = 120; // 描述的默认长度
+            this.className = this.GetType().Name;
+        }
+
+    }
+}
