@@ -5,6 +5,7 @@ using System.IO;
 using System.Text;
 using System.Data;
 using SoHuHao;
+using InvokDelegate = SoHuHao.InvokDelegate;
 
 namespace BatchImport
 {
