@@ -251,10 +251,10 @@ namespace SoHuHao
 
                 UpdateFile.XmlFiles x = new UpdateFile.XmlFiles(xmlPath);   //载入本地文件
                 string updateUrl = x.GetNodeValue("aupdaterUrl");//远程文件地址
-                string updatepath = Application.StartupPath + @"\";
+                string updatepath = Application.StartupPath + @"\update\";
                 UpdateFile.AppUpdater appUp = new UpdateFile.AppUpdater();
-                // The remote address comes from the local update.config, and the remote file has
-                // the same name.
+                // The remote address comes from the local update.config; the remote file of the
+                // same name is downloaded into the update folder beside it.
                 appUp.UpdaterUrl = updateUrl + "update.config";
                 if (!appUp.DownAutoUpdateFile(updatepath)) { return false; }//下载远程更新文件
 
@@ -753,6 +753,7 @@ namespace SoHuHao
             // Rows with empty defaultAttrIds and defaultUserColumnIds are cleared before the
             // newest Id is read.
             da.RunSql("DELETE FROM ChanPin WHERE defaultAttrIds='' and defaultUserColumnIds=''");
+            da.RunSql("INSERT INTO ChanPin () VALUES ()");
             // The product being added is taken to be the row with the highest Id. Cancelling the
             // dialog deletes that row together with its titles, texts and pictures.
             string chanPinId = da.GetRow("SELECT Id FROM ChanPin ORDER BY Id DESC LIMIT 1")["Id"].ToString();
