@@ -51,9 +51,8 @@ namespace Tests
 
         public static int Insert(string sql, params object[] values)
         {
-            DataAccess da = new DataAccess();
-            da.RunSql(sql, values);
-            return Convert.ToInt32(da.GetRow("SELECT LAST_INSERT_ID()")[0]);
+            // One command, so LAST_INSERT_ID is read on the connection that inserted.
+            return Convert.ToInt32(new DataAccess().GetRow(sql + "; SELECT LAST_INSERT_ID()", values)[0]);
         }
 
         public static int Count(string sql, params object[] values)

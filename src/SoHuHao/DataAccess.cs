@@ -17,6 +17,16 @@ namespace SoHuHao
         private OleDbDataAdapter adapter;
         private DataTable table;
 
+        // Under Mono, System.Web's first HttpUtility call looks up its encoder in a configuration
+        // system of its own, which from then on replaces the program's .config (the connection
+        // string and appSettings read as missing). Given the encoder when the program loads, it
+        // never looks.
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void KeepConfig()
+        {
+            System.Web.Util.HttpEncoder.Current = new System.Web.Util.HttpEncoder();
+        }
+
         public DataAccess()
         {
             cn = new OleDbConnection(ConfigurationManager.ConnectionStrings["SoHuHao"].ConnectionString);
@@ -134,4 +144,10 @@ namespace SoHuHao
             adapter.Dispose();
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
 }

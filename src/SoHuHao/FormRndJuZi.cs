@@ -104,8 +104,8 @@ namespace SoHuHao
 			
 			if (posS1>=0 && posE1>=0) {
 				// Both markers must be present for the cut to happen; otherwise the whole pasted
-				// text is split. The cut starts 6 characters past the start marker's index.
-				htmlCont=htmlCont.Substring(posS1 + 6,posE1-posS1-6);
+				// text is split. The cut starts right after the 11-character start marker.
+				htmlCont=htmlCont.Substring(posS1 + 11,posE1-posS1-11);
 			}
 			
 			// Each listed tag becomes a line break, so the split below gives one candidate
@@ -347,7 +347,7 @@ namespace SoHuHao
 								int posE=str.IndexOf("<!-相关句子结束->");
 								// Extract some of the characters from the input string.
 								if (!(posS<0 || posE<0)) {
-									str=str.Substring(posS + 6,posE-posS-6).Trim();
+									str=str.Substring(posS + 11,posE-posS-11).Trim();
 								}
 
 								// Entries are joined by the separator on a line of its own.

@@ -76,7 +76,6 @@ namespace SoHuHao
         /// </summary>
         public void ReloadCiYu()
         {
-            olvCiYu.Items.Clear();
             DataAccess dataAccess = new DataAccess();
             DataTable dataTable = dataAccess.GetTable("select * from RndCiYu ");
             List<Keyword> lst = new List<Keyword>();
@@ -152,7 +151,7 @@ namespace SoHuHao
                         return;
                     }
                     dataAccess.BuilderEdit("select * from RndCiYu where id=" + dataRow["id"].ToString());
-                    dataAccess.dr["CiYuName"] = name1;
+                    dataAccess.dr["CiYuName"] = frm.tbCiYuName.Text.Trim();
                     dataAccess.BuilderEditClose();
                     ReloadCiYu();
                 }
