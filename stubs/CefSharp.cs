@@ -1,6 +1,6 @@
 // Stand-in for CefSharp (Chromium Embedded Framework): no browser and no script engine, only the
 // members this program calls, so it can run without the native browser. The global cookie manager
-// holds an in-memory cookie list.
+// holds the cookies of a browser that never loads a page: none.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -47,21 +47,12 @@ namespace CefSharp
 
     public interface ICookieManager
     {
-        bool SetCookie(string url, Cookie cookie);
         bool VisitAllCookies(ICookieVisitor visitor);
     }
 
     public class CookieManager : ICookieManager
     {
         private readonly List<Cookie> cookies = new List<Cookie>();
-
-        /// <summary>Adds the cookie, replacing one with the same name and domain. The url is not used.</summary>
-        public bool SetCookie(string url, Cookie cookie)
-        {
-            cookies.RemoveAll(c => c.Name == cookie.Name && c.Domain == cookie.Domain);
-            cookies.Add(cookie);
-            return true;
-        }
 
         /// <summary>Calls the visitor for each cookie, in order, and removes those it marks for deletion.</summary>
         public bool VisitAllCookies(ICookieVisitor visitor)

@@ -1,7 +1,8 @@
 // Stand-in for the ObjectListView library (BrightIdeasSoftware): only the members this program
 // uses. The list runs in virtual mode: row i is built from the i-th object, each cell from its
-// column's AspectGetter (or the property named by AspectName) and the row image from the first
-// column's ImageGetter.
+// column's AspectGetter (or the property named by AspectName), the row image from the first
+// column's ImageGetter and, with ShowImagesOnSubItems on an owner-drawn list, a later column's
+// image from its own.
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -100,12 +101,29 @@ namespace BrightIdeasSoftware
             base.OnRetrieveVirtualItem(e);
         }
 
-        // Designers set OwnerDraw on some lists; the stub draws nothing itself.
+        // Designers set OwnerDraw on some lists; the stub draws only sub-item images itself.
         protected override void OnDrawColumnHeader(DrawListViewColumnHeaderEventArgs e) { e.DrawDefault = true; base.OnDrawColumnHeader(e); }
 
-        protected override void OnDrawItem(DrawListViewItemEventArgs e) { e.DrawDefault = true; base.OnDrawItem(e); }
+        protected override void OnDrawItem(DrawListViewItemEventArgs e) { e.DrawDefault = View != View.Details; base.OnDrawItem(e); }
 
-        protected override void OnDrawSubItem(DrawListViewSubItemEventArgs e) { e.DrawDefault = true; base.OnDrawSubItem(e); }
+        // With ShowImagesOnSubItems, a later column's ImageGetter puts its image before the text.
+        protected override void OnDrawSubItem(DrawListViewSubItemEventArgs e)
+        {
+            OLVColumn col = e.ColumnIndex > 0 && ShowImagesOnSubItems && SmallImageList != null ? Columns[e.ColumnIndex] as OLVColumn : null;
+            object image = col == null || col.ImageGetter == null ? null : col.ImageGetter(objects[e.ItemIndex]);
+            if (image is int && (int)image >= 0 && (int)image < SmallImageList.Images.Count)
+            {
+                bool selected = SelectedIndices.Contains(e.ItemIndex);
+                Rectangle r = e.Bounds;
+                Size size = SmallImageList.ImageSize;
+                using (Brush back = new SolidBrush(selected ? SystemColors.Highlight : BackColor)) e.Graphics.FillRectangle(back, r);
+                e.Graphics.DrawImage(SmallImageList.Images[(int)image], r.X + 2, r.Y + (r.Height - size.Height) / 2, size.Width, size.Height);
+                r = new Rectangle(r.X + size.Width + 4, r.Y, r.Width - size.Width - 4, r.Height);
+                TextRenderer.DrawText(e.Graphics, e.SubItem.Text, Font, r, selected ? SystemColors.HighlightText : ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            }
+            else e.DrawDefault = true;
+            base.OnDrawSubItem(e);
+        }
 
         protected override void OnResize(System.EventArgs e)
         {

@@ -428,6 +428,7 @@ namespace SoHuHao
                     da.dr["Neirong"] = fnradd.heContent.Text;
 
                     da.BuilderEditClose();
+                    ReLoadNeiRong();
 
                 }
             }
@@ -545,9 +546,9 @@ namespace SoHuHao
         private void FormContent_Load(object sender, EventArgs e)
         {
             #region 
-            // The product name is loaded here only when the caller has set Text to "新增" before
-            // showing the form.
-            if (this.Text == "新增")
+            // The product name is loaded here only when the caller has set Text to "产品修改"
+            // (editing) before showing the form.
+            if (this.Text == "产品修改")
             {
                 DataAccess da = new DataAccess();
                 DataRow dr = da.GetRow("select tl_title from tl_chanpin where 通栏产品ID=" + ChanPinId);
