@@ -282,7 +282,7 @@ namespace SoHuHao {
                 }
 
                 // 检查是否要停止
-                if (ShopState.IsLoaded == false) {
+                if (ShopState.IsLoaded == false || ShopState.IsFirstRun) {
                     return;
                 }
 
@@ -322,6 +322,7 @@ namespace SoHuHao {
                 ReLoadNeiRong();
                 List<NeiRong> neiRongList = GetNeiRong();
                 if (neiRongList.Count == 0) {
+                    this.curCp.SendComplate();
                     this.OutLogStr(Properties_Resources.Website_TextContent61, Properties_Resources.Website_TextContent62 + curCp.ChanPinName + Properties_Resources.Website_TextContent63);
                     ThreadSleep();
                     continue;
