@@ -10,24 +10,6 @@ namespace Tests
 {
     public class AccountTests
     {
-        static FormMain Main()
-        {
-            FormMain frm = new FormMain();
-            foreach (string step in new[] { "ReLoad", "LoadConfig", "CreateShh", "InitNotify" }) Kit.Call(frm, step);
-            return frm;
-        }
-
-        // Mono's file dialog takes the name typed into its box when its Open/Save button is
-        // clicked; closing it otherwise counts as Cancel.
-        static Action<Form> Pick(FileDialog d, string file)
-        {
-            return f =>
-            {
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)).Text = file;
-                ((Button)f.AcceptButton).PerformClick();
-            };
-        }
-
         // The licence server stand-in refuses every account: the sign-in window does not answer
         // OK, the account check leaves sending locked, and a paid top-up only runs the check again.
         [Fact]
@@ -42,7 +24,7 @@ namespace Tests
             Assert.NotEqual(DialogResult.OK, fl.DialogResult);
             Assert.Equal("test01", ShopState.SiteName);
 
-            FormMain frm = Main();
+            FormMain frm = Kit.MainForm();
             ShopState.IsLoaded = true;
             Assert.Equal(new[] { "验证失败，账号【test01】账号未授权！！" }, Kit.Modal(() => Kit.Call(frm, "timer2_Tick", null, null)));
             Assert.False(ShopState.IsLoaded);
@@ -103,18 +85,18 @@ namespace Tests
             Directory.CreateDirectory(mtpic);
             File.WriteAllText(code, "old");
             File.Delete(backup);
-            FormMain frm = Main();
+            FormMain frm = Kit.MainForm();
             try
             {
                 var texts = Kit.Modal(() => Kit.Call(frm, "btnBackupCode_Click", null, null),
-                    Pick(Kit.Field<FileDialog>(frm, "saveFileDialog2"), backup), Kit.Answer(DialogResult.OK));
+                    Kit.Pick(Kit.Field<FileDialog>(frm, "saveFileDialog2"), backup), Kit.Answer(DialogResult.OK));
                 Assert.Equal(new[] { "验证码备份完成" }, texts);
                 Assert.Equal("old", File.ReadAllText(backup));
 
                 File.WriteAllText(code, "new");
                 Kit.Insert("INSERT INTO chanpin (ChanPinName) VALUES ('p1')");
                 texts = Kit.Modal(() => Kit.Call(frm, "button2_Click", null, null),
-                    Pick(Kit.Field<FileDialog>(frm, "openFileDialog2"), backup), Kit.Answer(DialogResult.Yes), Kit.Answer(DialogResult.OK));
+                    Kit.Pick(Kit.Field<FileDialog>(frm, "openFileDialog2"), backup), Kit.Answer(DialogResult.Yes), Kit.Answer(DialogResult.OK));
                 Assert.Equal(new[] { "请确认要导入验证码和默认账号密码吗？", "验证码读取完成" }, texts);
                 Assert.Equal("old", File.ReadAllText(code));
                 Assert.Equal(1, Kit.Field<ListView>(frm, "olvChanPin").Items.Count);

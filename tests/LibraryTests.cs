@@ -118,26 +118,14 @@ namespace Tests
 
             string file = Path.GetTempFileName();
             File.WriteAllText(file, "甲\r\n\r\n  \r\n" + new string('乙', 25) + "\r\n甲\r\n 丙 ", Encoding.Default);
-            Kit.Modal(() => Kit.Call(frm, "Daoru", null, null), FileDialog(frm, "openFileDialog1", file));
+            Kit.Modal(() => Kit.Call(frm, "Daoru", null, null), Kit.Pick(Kit.Field<FileDialog>(frm, "openFileDialog1"), file));
             Assert.Equal("丙|乙乙乙乙乙乙乙乙乙乙乙乙乙乙乙乙乙乙乙乙|甲", Column("CiYuName", "RndCiYu"));
             Assert.Equal("共3词组", Kit.Field<ToolStripStatusLabel>(frm, "lblCount").Text);
             File.Delete(file);
-            Assert.Contains("导出完毕！", Kit.Modal(() => Kit.Call(frm, "Daochu", null, null), FileDialog(frm, "saveFileDialog1", file)));
+            Assert.Contains("导出完毕！", Kit.Modal(() => Kit.Call(frm, "Daochu", null, null), Kit.Pick(Kit.Field<FileDialog>(frm, "saveFileDialog1"), file)));
             Assert.Equal(new[] { "甲", new string('乙', 20), "丙" }, File.ReadAllText(file, Encoding.Default).Split(new[] { "\r\n" }, 0));
             File.Delete(file);
             frm.Dispose();
-        }
-
-        // Answers Mono's file dialog with the file, as typed and confirmed in it.
-        static System.Action<Form> FileDialog(Form owner, string name, string file)
-        {
-            return f =>
-            {
-                FileDialog dlg = Kit.Field<FileDialog>(owner, name);
-                BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", bf).GetValue(dlg)).Text = file;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", bf).GetValue(dlg)).PerformClick();
-            };
         }
 
         // 文字替换: add, edit and delete pairs; the publisher replaces OldWenZi by NewWenZi.

@@ -12,14 +12,6 @@ namespace Tests
     // window's titles, texts and pictures.
     public class ProductTests
     {
-        // FormMain past its key and licence checks, as its Load leaves it.
-        static FormMain Main()
-        {
-            FormMain frm = new FormMain();
-            foreach (string step in new[] { "ReLoad", "LoadConfig", "CreateShh", "InitNotify" }) Kit.Call(frm, step);
-            return frm;
-        }
-
         static void Click(object form, string handler) => Kit.Call(form, handler, null, null);
 
         static ListView List(Form f, string name) => Kit.Field<ListView>(f, name);
@@ -44,7 +36,7 @@ namespace Tests
         public void AddProductWithTextAndPicture()
         {
             Kit.ResetDb();
-            FormMain frm = Main();
+            FormMain frm = Kit.MainForm();
             Assert.Equal(new[] { "请先登录!", "请先登录!" }, Kit.Modal(() => { Click(frm, "button3_Click"); Click(frm, "button6_Click"); }));
             Kit.SignIn();
             string pic = Path.Combine(Path.GetTempPath(), "prod" + DateTime.Now.Ticks + ".png");
@@ -111,7 +103,7 @@ namespace Tests
             Kit.Insert("INSERT INTO 通栏产品链接表 (通栏产品ID, 标题) VALUES (@0, '标题二'), (@0, '标题三')", id);
             Kit.Insert("INSERT INTO chanpin_neirong (通栏产品ID, Neirong) VALUES (@0, '内容二')", id);
             Kit.Insert("INSERT INTO t_url_repair (ProductID) VALUES (@0), (@1)", id, other);
-            FormMain frm = Main();
+            FormMain frm = Kit.MainForm();
             ListView olv = List(frm, "olvChanPin");
             _ = olv.Handle; // a hidden list keeps no selection without its handle
             olv.SelectedIndices.Add(0);
@@ -188,7 +180,7 @@ namespace Tests
             Kit.ResetDb();
             Product("产品A", "标题一", "内容一");
             int other = Product("产品Z", "标题Z", "内容Z");
-            FormMain frm = Main();
+            FormMain frm = Kit.MainForm();
             ListView olv = List(frm, "olvChanPin");
             _ = olv.Handle;
             Assert.Equal(new[] { "请先选择要删除的产品。" }, Kit.Modal(() => Click(frm, "button5_Click")));

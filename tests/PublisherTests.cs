@@ -16,10 +16,7 @@ namespace Tests
         static FormMain Main(int limit = 100)
         {
             new DataAccess().RunSql("UPDATE sys_config SET BiaotiLen=@0, NeiRongLen=0, ImgMax=0", limit);
-            FormMain frm = new FormMain();
-            System.IntPtr h = frm.Handle;
-            foreach (string m in new[] { "ReLoad", "LoadConfig", "CreateShh", "InitNotify" }) { Kit.Call(frm, m); }
-            return frm;
+            return Kit.MainForm();
         }
 
         static void Start(FormMain frm)

@@ -44,6 +44,26 @@ namespace Tests
             }
         }
 
+        // FormMain behind its key and licence checks: the steps its Load runs after them.
+        public static FormMain MainForm()
+        {
+            FormMain frm = new FormMain();
+            IntPtr handle = frm.Handle;
+            foreach (string step in new[] { "ReLoad", "LoadConfig", "CreateShh", "InitNotify" }) { Call(frm, step); }
+            return frm;
+        }
+
+        // Answers Mono's file dialog d with file, typed into its box and confirmed.
+        public static Action<Form> Pick(FileDialog d, string file)
+        {
+            return f =>
+            {
+                BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", bf).GetValue(d)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", bf).GetValue(d)).PerformClick();
+            };
+        }
+
         public static JArray SiteList(string path)
         {
             return JArray.Parse(new WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(Site + path));
