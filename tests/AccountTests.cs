@@ -76,14 +76,13 @@ namespace Tests
             }
         }
 
-        // 备份配置 copies mtpic/code.bmp out, 读取配置 copies it back and reloads the lists.
+        // 备份配置 copies the shipped mtpic/code.bmp out, 读取配置 copies it back and reloads the lists.
         [Fact]
         public void BackupAndLoadCode()
         {
             Kit.ResetDb();
-            string mtpic = Path.Combine(Application.StartupPath, "mtpic"), code = Path.Combine(mtpic, "code.bmp"), backup = Path.Combine(Path.GetTempPath(), "acct-code.bmp");
-            Directory.CreateDirectory(mtpic);
-            File.WriteAllText(code, "old");
+            string code = Path.Combine(Application.StartupPath, "mtpic", "code.bmp"), backup = Path.Combine(Path.GetTempPath(), "acct-code.bmp");
+            byte[] shipped = File.ReadAllBytes(code);
             File.Delete(backup);
             FormMain frm = Kit.MainForm();
             try
@@ -91,20 +90,20 @@ namespace Tests
                 var texts = Kit.Modal(() => Kit.Call(frm, "btnBackupCode_Click", null, null),
                     Kit.Pick(Kit.Field<FileDialog>(frm, "saveFileDialog2"), backup), Kit.Answer(DialogResult.OK));
                 Assert.Equal(new[] { "验证码备份完成" }, texts);
-                Assert.Equal("old", File.ReadAllText(backup));
+                Assert.Equal(shipped, File.ReadAllBytes(backup));
 
                 File.WriteAllText(code, "new");
                 Kit.Insert("INSERT INTO chanpin (ChanPinName) VALUES ('p1')");
                 texts = Kit.Modal(() => Kit.Call(frm, "button2_Click", null, null),
                     Kit.Pick(Kit.Field<FileDialog>(frm, "openFileDialog2"), backup), Kit.Answer(DialogResult.Yes), Kit.Answer(DialogResult.OK));
                 Assert.Equal(new[] { "请确认要导入验证码和默认账号密码吗？", "验证码读取完成" }, texts);
-                Assert.Equal("old", File.ReadAllText(code));
+                Assert.Equal(shipped, File.ReadAllBytes(code));
                 Assert.Equal(1, Kit.Field<ListView>(frm, "olvChanPin").Items.Count);
             }
             finally
             {
                 frm.Dispose();
-                Directory.Delete(mtpic, true);
+                File.WriteAllBytes(code, shipped);
                 File.Delete(backup);
             }
         }

@@ -54,7 +54,12 @@ namespace Tests
                 said.AddRange(Inner(() => Click(cp, "toolStripButton_new_biaoti_Click")));
                 Assert.Equal(new[] { "产品名称不能为空", "请添加标题", "请添加内容" }, said);
                 Assert.Equal(DialogResult.None, cp.DialogResult);
-                Inner(() => Click(cp, "mn_newbiaoti_Click"), n =>
+                // 新增内容: 取消 saves nothing, 确定 saves the text.
+                Inner(() => { Click(cp, "mn_newbiaoti_Click"); Click(cp, "mn_newbiaoti_Click"); }, n =>
+                {
+                    ((FormNeiRongAdd)n).heContent.Text = "内容零";
+                    Kit.Field<ToolStripButton>(n, "tsbtnCancel").PerformClick();
+                }, n =>
                 {
                     ((FormNeiRongAdd)n).heContent.Text = "内容一";
                     Click(n, "toolStripButton1_Click");
@@ -79,13 +84,13 @@ namespace Tests
             Assert.Contains(Kit.SiteList("/uploads"), u => (string)u["url"] == url && ((string)u["name"]).EndsWith(Path.GetFileName(pic)));
             File.Delete(pic);
 
-            // A second add, cancelled: its row and title go, the first product stays.
+            // A second add, 取消: its row and title go, the first product stays.
             string second = null;
             Kit.Modal(() => Click(frm, "button3_Click"), f =>
             {
                 second = ((FormChanPin)f).ChanPinId;
                 Kit.Insert("INSERT INTO 通栏产品链接表 (通栏产品ID, 标题) VALUES (@0, '标题二')", second);
-                f.Close();
+                Kit.Field<ToolStripButton>(f, "toolStripButton_del_biaoti").PerformClick();
             });
             Assert.NotEqual(id, second);
             Assert.Equal(0, Kit.Count("SELECT COUNT(*) FROM 通栏产品链接表 WHERE 通栏产品ID=@0", second));
@@ -100,7 +105,7 @@ namespace Tests
             Kit.SignIn();
             int id = Product("产品A", "标题一", "<a href=\"http://x\">链接</a>内容一");
             int other = Product("产品Z", "标题Z", "内容Z");
-            Kit.Insert("INSERT INTO 通栏产品链接表 (通栏产品ID, 标题) VALUES (@0, '标题二'), (@0, '标题三')", id);
+            Kit.Insert("INSERT INTO 通栏产品链接表 (通栏产品ID, 标题, 作者) VALUES (@0, '标题二', ''), (@0, '标题三', '3')", id);
             Kit.Insert("INSERT INTO chanpin_neirong (通栏产品ID, Neirong) VALUES (@0, '内容二')", id);
             Kit.Insert("INSERT INTO t_url_repair (ProductID) VALUES (@0), (@1)", id, other);
             FormMain frm = Kit.MainForm();
@@ -130,6 +135,9 @@ namespace Tests
                 texts.SelectedIndices.Add(1);
                 Inner(() => Click(cp, "DeleteNeiRong"));
                 Assert.Equal(1, texts.Items.Count);
+                // 作者加1: '' and '3' become 1 and 4.
+                Inner(() => Click(cp, "mnAuthorPlus_Click"));
+                Assert.Equal("1,1,4", One("SELECT GROUP_CONCAT(作者 ORDER BY Id) FROM 通栏产品链接表 WHERE 通栏产品ID=@0", id));
                 // Titles 1 and 3 selected: 删除 answered No keeps them, Yes deletes them.
                 ListView titles = List(cp, "olv");
                 titles.SelectedIndices.Add(0);
@@ -155,22 +163,27 @@ namespace Tests
                 Inner(() => Click(cp, "toolStripButton_clear_biaoti_Click"));
                 cp.tbChanPin.Text = "产品B";
                 cp.cbAttr.SelectedIndex = 1;
+                cp.cbUserColumn.SelectedIndex = 1;
                 Click(cp, "toolStripButton_new_biaoti_Click");
             });
-            Assert.Equal("产品B 1 102", One("SELECT CONCAT_WS(' ', ChanPinName, AttrIds, UserColumnId) FROM chanpin WHERE Id=@0", id));
-            Assert.Equal(new[] { "产品A", "1", "0", "1", "0", "1" }, Row(olv, 0));
+            Assert.Equal("产品B 1 101", One("SELECT CONCAT_WS(' ', ChanPinName, AttrIds, UserColumnId) FROM chanpin WHERE Id=@0", id));
+            Assert.Equal(new[] { "产品B", "1", "0", "1", "0", "1" }, Row(olv, 0));
+            // The send run takes the product with its new attribute and column.
+            ChanPin next = (ChanPin)Kit.Call(frm, "GetNoSendChanPin");
+            Assert.Equal("产品B 1 101", next.ChanPinName + " " + next.AttrIds + " " + next.UserColumnId);
             Assert.Equal("标题二", One("SELECT GROUP_CONCAT(标题) FROM 通栏产品链接表 WHERE 通栏产品ID=@0", id));
             Assert.Equal("内容三", One("SELECT GROUP_CONCAT(Neirong) FROM chanpin_neirong WHERE 通栏产品ID=@0", id));
             Assert.Equal(other.ToString(), One("SELECT GROUP_CONCAT(ProductID) FROM t_url_repair"));
 
-            // 全部删除 of titles and of texts, then 取消: the row's counts follow all the same.
+            // 全部删除 of titles and of texts, then 取消: the name stays, the row's counts follow.
             Kit.Modal(() => Click(frm, "button6_Click"), f =>
             {
                 Inner(() => { Click(f, "toolStripButton_delete_biaoti_Click"); Click(f, "Mn_AddContnet"); });
                 Assert.Equal(0, List(f, "olv").Items.Count + List(f, "olv_content").Items.Count);
-                f.Close();
+                ((FormChanPin)f).tbChanPin.Text = "产品C";
+                Kit.Field<ToolStripButton>(f, "toolStripButton_del_biaoti").PerformClick();
             });
-            Assert.Equal(new[] { "产品A", "0", "0", "0", "0", "0" }, Row(olv, 0));
+            Assert.Equal(new[] { "产品B", "0", "0", "0", "0", "0" }, Row(olv, 0));
             Assert.Equal(other + " " + other, One("SELECT GROUP_CONCAT(通栏产品ID) FROM 通栏产品链接表") + " " + One("SELECT GROUP_CONCAT(通栏产品ID) FROM chanpin_neirong"));
         }
 

@@ -791,6 +791,11 @@ namespace SoHuHao
             SaveChanPinInfo();
         }
 
+        private void toolStripButton_del_biaoti_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+        }
+
         private void olv_content_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             EditNeiRong(null, null);
@@ -1624,6 +1629,7 @@ namespace SoHuHao
             this.toolStripButton_del_biaoti.Name = "toolStripButton_del_biaoti";
             this.toolStripButton_del_biaoti.Size = new System.Drawing.Size(92, 36);
             this.toolStripButton_del_biaoti.Text = "取消";
+            this.toolStripButton_del_biaoti.Click += new System.EventHandler(this.toolStripButton_del_biaoti_Click);
             // 
             // toolStripDropDownButton1
             // 

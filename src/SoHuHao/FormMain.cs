@@ -807,9 +807,14 @@ namespace SoHuHao
             frm.ChanPinId = pro.Id;
             frm.AttrIds = pro.AttrIds;
             frm.UserColumnId = pro.UserColumnId;
-            // The dialog result is ignored, so the counts are refreshed whether the dialog saved
-            // or was cancelled.
-            frm.ShowDialog();
+            // The counts are refreshed whether the dialog saved or was cancelled; a save also
+            // takes the new name, attribute and column.
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                pro.ChanPinName = frm.tbChanPin.Text.Trim();
+                pro.AttrIds = ((ComboItems.ComboItem)frm.cbAttr.SelectedItem).Value;
+                pro.UserColumnId = ((ComboItems.ComboItem)frm.cbUserColumn.SelectedItem).Value;
+            }
 
             // 修改 刷新状态
             pro.TongJi();

@@ -235,6 +235,7 @@ namespace SoHuHao
             this.tsbtnCancel.Name = "tsbtnCancel";
             this.tsbtnCancel.Size = new System.Drawing.Size(89, 36);
             this.tsbtnCancel.Text = "取消";
+            this.tsbtnCancel.Click += new System.EventHandler(this.tsbtnCancel_Click);
             // 
             // FormNeiRongAdd
             // 

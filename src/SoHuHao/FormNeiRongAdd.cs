@@ -102,5 +102,10 @@ namespace SoHuHao
             // afterwards.
             DialogResult = System.Windows.Forms.DialogResult.OK;
         }
+
+        private void tsbtnCancel_Click(object sender, EventArgs e)
+        {
+            DialogResult = System.Windows.Forms.DialogResult.Cancel;
+        }
     }
 }
