@@ -32,7 +32,8 @@ namespace Tests
         }
 
         // Tables with generated columns through the command builder: a text added and changed as
-        // FormChanPin does, titles saved by SaveBiaoTiToData. The product's counts follow its
+        // FormChanPin does, titles saved by SaveBiaoTiToData, a text deleted by SaveNeiRongToData.
+        // The product's counts follow its
         // titles, texts and pictures, in chanpin (triggers) and in ChanPin.TongJi.
         [Fact]
         public void ProductCountsFollowItsRows()
@@ -50,6 +51,7 @@ namespace Tests
             da.dr["Neirong"] = "新内容";
             da.BuilderEditClose();
             Assert.Equal("新内容", da.GetRow("select content from neirong where chanPinId=@0", cp)[0]);
+            Kit.Insert("INSERT INTO chanpin_neirong (通栏产品ID, Neirong) VALUES (@0, '多余')", cp);
             using (FormChanPin frm = new FormChanPin { ChanPinId = cp.ToString() })
             {
                 frm.ReLoadBiaoTi();
@@ -60,6 +62,8 @@ namespace Tests
                 nr["通栏产品ID"] = cp;
                 nr["标题"] = "t3";
                 dt.Rows.Add(nr);
+                frm.ReLoadNeiRong();
+                Kit.Field<DataTable>(frm, "dt_nr").Select("Neirong='多余'")[0].Delete();
                 frm.SaveBiaoTiToData();
                 frm.SaveNeiRongToData();
             }
@@ -71,6 +75,25 @@ namespace Tests
             Assert.Equal(new[] { 2, 1, 1, 1, 1 }, new[] { chp.BiaotiCount, chp.SendCount, chp.NoSendCount, chp.NeiRongCount, chp.TuPianCount });
             da.RunSql("delete from chanpin_neirong");
             Assert.Equal(0, da.GetRow("select NeiRongCount from chanpin where Id=@0", cp)[0]);
+        }
+
+        // The title job's 混排 (ShuffleRows) hands every title back to FormChanPin's save.
+        [Fact]
+        public void ShuffleKeepsEveryTitle()
+        {
+            Kit.ResetDb();
+            int cp = Kit.Insert("INSERT INTO chanpin (ChanPinName) VALUES ('产品')");
+            Kit.Insert("INSERT INTO 通栏产品链接表 (通栏产品ID, 标题) VALUES (@0, 't1'), (@0, 't2'), (@0, 't3')", cp);
+            using (FormChanPin frm = new FormChanPin { ChanPinId = cp.ToString() })
+            {
+                frm.ReLoadBiaoTi();
+                object job = System.Activator.CreateInstance(typeof(FormChanPin).Assembly.GetType("BatchImport.TitleBatchJob"));
+                job.GetType().GetProperty("ResultTable").SetValue(job, Kit.Field<DataTable>(frm, "dt"));
+                job.GetType().GetField("OnStatus").SetValue(job, new SoHuHao.InvokDelegate.StringHandler(s => { }));
+                job.GetType().GetField("OnSaveRequested").SetValue(job, new SoHuHao.InvokDelegate.SaveDataHandler(frm.SaveBiaoTiToData));
+                Kit.Call(job, "ShuffleRows");
+            }
+            Assert.Equal("t1,t2,t3", new DataAccess().GetRow("select group_concat(标题 order by 标题) from 通栏产品链接表 where 通栏产品ID=@0", cp)[0]);
         }
 
         // FormSys's OK saves the settings into sys_config row 1 with today's date; FormMain's
@@ -104,7 +127,7 @@ namespace Tests
         }
 
         // FormProcess runs its job on a worker thread once shown; the job reports from there, and
-        // a second Complete (as the batch jobs call it) returns at once.
+        // a second Complete returns at once.
         [Fact]
         public void ProcessRunsJobOnWorker()
         {

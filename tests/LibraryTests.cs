@@ -116,6 +116,7 @@ namespace Tests
             Kit.Modal(() => Kit.Call(frm, "ClearCiYu", null, null));
             Assert.Equal(0, Kit.Count("select count(*) from RndCiYu"));
 
+            Kit.Insert("INSERT INTO RndCiYu (CiYuName) VALUES ('甲')");
             string file = Path.GetTempFileName();
             File.WriteAllText(file, "甲\r\n\r\n  \r\n" + new string('乙', 25) + "\r\n甲\r\n 丙 ", Encoding.Default);
             Kit.Modal(() => Kit.Call(frm, "Daoru", null, null), Kit.Pick(Kit.Field<FileDialog>(frm, "openFileDialog1"), file));
@@ -156,11 +157,18 @@ namespace Tests
             PostPublisher p = new PostPublisher();
             p.CurCp = new ChanPin(cp.ToString(), "产品", "", "", SendState.NoSend);
             p.CurBt = new BiaoTi("1", "标题", cp.ToString(), "", "", "", SendState.NoSend);
+            Kit.Insert("INSERT INTO tbl_RndJuZi (QuestionC) VALUES ('短'), (@0)", new string('长', 150));
             p.ReLoadRndJuZi();
             p.ReLoadCiYu();
             p.ReLoadImgs();
             p.ReLoadWenZi();
             Assert.Equal("标题新的产品甲", p.TiHuan("[标题]旧[主题]甲"));
+            // The description reads one expansion of the random sentence, long or short.
+            p.CurNr = new NeiRong("1", "[随机句子]", cp.ToString());
+            for (int i = 0; i < 30; i++)
+            {
+                Assert.Contains(p.Description, new[] { "短...", new string('长', 120) + "..." });
+            }
         }
     }
 }

@@ -82,6 +82,10 @@ namespace Tests
             Assert.Equal("产品A 1 102 内容一", One("SELECT CONCAT_WS(' ', ChanPinName, AttrIds, UserColumnId, Neirong) FROM chanpin c JOIN chanpin_neirong n ON n.通栏产品ID=c.Id"));
             string url = One("SELECT imgUrl FROM tupian WHERE chanPinId=@0", id);
             Assert.Contains(Kit.SiteList("/uploads"), u => (string)u["url"] == url && ((string)u["name"]).EndsWith(Path.GetFileName(pic)));
+            // A video job keeps the address its video was uploaded to.
+            Video video = new Video("1", "", "", id) { Site = frm.SshSite, ImgFile = pic, VideoFile = pic, OutPutText = s => { } };
+            video.UpdateFiles();
+            Assert.Contains(Kit.SiteList("/uploads"), u => (string)u["url"] == video.VideoUrl);
             File.Delete(pic);
 
             // A second add, 取消: its row and title go, the first product stays.

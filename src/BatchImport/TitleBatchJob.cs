@@ -83,8 +83,8 @@ namespace BatchImport
         public void BuildCombinations()
         {
             DataAccess da = new DataAccess();
-            // New rows go into this freshly fetched table, not into ResultTable.
-            DataTable curTable = da.GetTable(StringResources.Strings.A4I8VJMpTw(1428));
+            // New rows go into ResultTable, which the save callback writes.
+            DataTable curTable = resultTable;
             // OnStatus is called directly here and in the other run methods, so it must be set
             // before they run.
             OnStatus(StringResources.Strings.A4I8VJMpTw(1472));
@@ -102,6 +102,7 @@ namespace BatchImport
                     {
                         if (!tStrValueList1.Contains(Value1))
                         {
+                            tStrValueList1.Add(Value1);
                             DataRow dr = curTable.NewRow();
                             dr[StringResources.Strings.A4I8VJMpTw(1500)] = Value1;
                             dr[StringResources.Strings.A4I8VJMpTw(1514)] = false;
@@ -115,6 +116,7 @@ namespace BatchImport
                     {
                         if (!tStrValueList1.Contains(Value2))
                         {
+                            tStrValueList1.Add(Value2);
                             DataRow dr = curTable.NewRow();
                             dr[StringResources.Strings.A4I8VJMpTw(1500)] = Value2;
                             dr[StringResources.Strings.A4I8VJMpTw(1514)] = false;
@@ -173,6 +175,7 @@ namespace BatchImport
 
                 OnStatus(StringResources.Strings.A4I8VJMpTw(1622));
                 RaiseWait();
+                RaiseSave();
                 OnStatus(StringResources.Strings.A4I8VJMpTw(1696));
                 RaiseCompleted();
 
@@ -277,7 +280,8 @@ namespace BatchImport
 
             //清空表
             da.RunSql(StringResources.Strings.A4I8VJMpTw(1916));
-            DataTable dt = da.GetTable(StringResources.Strings.A4I8VJMpTw(1428));
+            // The shuffled rows go back into resultTable, so the save writes them.
+            DataTable dt = resultTable;
             try
             {
             while (arrayList.Count > 0)

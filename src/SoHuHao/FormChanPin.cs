@@ -236,7 +236,8 @@ namespace SoHuHao
             Dictionary<string, List<BiaoTi>> lsDic = new Dictionary<string, List<BiaoTi>>();
             foreach (DataRow drBiaoti in dt.Rows)
             {
-                SendState state = (SendState)drBiaoti["状态"];
+                // A NULL state, which the query lets through, counts as not sent.
+                SendState state = drBiaoti["状态"] is DBNull ? SendState.NoSend : (SendState)drBiaoti["状态"];
                 string sBTNr = drBiaoti["标题内容"].ToString();
                 BiaoTi bt = new BiaoTi(drBiaoti["Id"].ToString(),
                        drBiaoti["标题"].ToString(), sBTNr, drBiaoti["作者"].ToString(),
@@ -333,12 +334,12 @@ namespace SoHuHao
                     OleDbCommandBuilder _mydbcmdb = new OleDbCommandBuilder(adapter);
                     _mydbcmdb.ConflictOption = ConflictOption.OverwriteChanges;
                     _mydbcmdb.SetAllValues = false;
-                    adapter.Update(dt);
-                    if (dt.HasErrors)
+                    adapter.Update(dt_nr);
+                    if (dt_nr.HasErrors)
                     {
                         DataSet ds = new DataSet();
                         adapter.Fill(ds);
-                        foreach (DataRow dr in dt.GetErrors())
+                        foreach (DataRow dr in dt_nr.GetErrors())
                         {
                             dr.ClearErrors();
                         }
@@ -509,6 +510,7 @@ namespace SoHuHao
                 da.BuilderClose();
                 ReLoadNeiRong();
             }
+            fnradd.Dispose();
         }
 
         private void mn_copy_title_Click(object sender, EventArgs e)
@@ -781,6 +783,7 @@ namespace SoHuHao
             fp.ShhSite = ShhSite;
             fp.ChanPinId = ChanPinId;
             fp.ShowDialog();
+            fp.Dispose();
             // The count is taken again after the picture form closes, so the label reflects any
             // changes made there.
             GetTuPianCount();

@@ -55,6 +55,8 @@ namespace SoHuHao
         #region 界面控件
 
         private System.ComponentModel.IContainer components = null;
+        // Held for as long as the program runs, so a second copy for the same site is refused.
+        private System.Threading.Mutex run;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton btnSoHuLogin;
@@ -359,7 +361,7 @@ namespace SoHuHao
             bool instance;
             // The mutex name includes SiteName, so only a second copy for the same site name is
             // refused. Copies for different site names can run at the same time.
-            System.Threading.Mutex run = new System.Threading.Mutex(true, "心滴落穿石-" + ShopState.SiteName, out instance);
+            run = new System.Threading.Mutex(true, "心滴落穿石-" + ShopState.SiteName, out instance);
             if (!instance) { MessageBoxHelper.ShowInfo("请关闭静夜工具，请联系客户QQ：12345678" ); Close(); return; }
 
             // 装载数据
@@ -778,6 +780,7 @@ namespace SoHuHao
                 olvChanPin.AddObject(chp);
                 ReFreshState();
             }
+            frm.Dispose();
         }
 
         // 修改产品
@@ -815,6 +818,7 @@ namespace SoHuHao
                 pro.AttrIds = ((ComboItems.ComboItem)frm.cbAttr.SelectedItem).Value;
                 pro.UserColumnId = ((ComboItems.ComboItem)frm.cbUserColumn.SelectedItem).Value;
             }
+            frm.Dispose();
 
             // 修改 刷新状态
             pro.TongJi();

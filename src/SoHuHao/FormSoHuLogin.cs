@@ -55,9 +55,8 @@ namespace SoHuHao
         private void loginCheckTimer_Tick(object sender, EventArgs e)
         {
             // The timer is stopped while a check runs because task.Wait blocks the UI thread. It
-            // is turned back on at the end when the browser is not ready, the script fails or
-            // returns null, or an exception is thrown. A successful empty string returns without
-            // turning it back on, which ends polling.
+            // is turned back on at the end unless a user name came back, so polling goes on until
+            // the user has logged in.
             this.loginCheckTimer.Enabled = false;
             try
             {
@@ -87,7 +86,6 @@ namespace SoHuHao
                             base.DialogResult = DialogResult.OK;
                             return;
                         }
-                        return;
                     }
                 }
             }

@@ -32,7 +32,7 @@ namespace SoHuHao
         //【返回值】过滤后的文本
         public static string FilterText(string str)
         {
-            return str.Replace(@"<[^>]+>", " ");
+            return Regex.Replace(str, @"<[^>]+>", " ");
         }
 
         //---------------------------MD5加密----------------------------------- 
@@ -383,9 +383,9 @@ namespace SoHuHao
             try
             {
                 string strReplace = @"<[^>]+" + Convert.ToChar(8) + @">";
-                strReplace += @"<[^>]+" + Convert.ToChar(9) + @">";
-                strReplace += @"<[^>]+" + Convert.ToChar(10) + @">";
-                strReplace += @"<[^>]+" + Convert.ToChar(13) + @">";
+                strReplace += @"|<[^>]+" + Convert.ToChar(9) + @">";
+                strReplace += @"|<[^>]+" + Convert.ToChar(10) + @">";
+                strReplace += @"|<[^>]+" + Convert.ToChar(13) + @">";
                 Regex r = new Regex(strReplace, RegexOptions.IgnoreCase | RegexOptions.Multiline);
                 strContent = r.Replace(strContent, "");
                 r = null;
@@ -406,8 +406,8 @@ namespace SoHuHao
         {
             try
             {
-                datime = datime.Replace("<[^>]+>", "").Replace(Convert.ToChar(255).ToString(), "").Replace(Convert.ToChar(127).ToString(), "");
-                datime = datime.Replace("<[^>]+>", "").Replace(Convert.ToChar(9).ToString(), "").Replace(Convert.ToChar(39).ToString(), "").Replace(Convert.ToChar(34).ToString(), "");
+                datime = Regex.Replace(datime, "<[^>]+>", "").Replace(Convert.ToChar(255).ToString(), "").Replace(Convert.ToChar(127).ToString(), "");
+                datime = Regex.Replace(datime, "<[^>]+>", "").Replace(Convert.ToChar(9).ToString(), "").Replace(Convert.ToChar(39).ToString(), "").Replace(Convert.ToChar(34).ToString(), "");
                 DateTime date = Convert.ToDateTime(datime);
                 return date.ToString("yyyy-MM-dd HH:mm:ss");
             }
@@ -431,14 +431,14 @@ namespace SoHuHao
             if (str.Length == 0)
                 return "";
 
-            strReplace = strReplace.Replace(@"<[^>]+>", "");
+            strReplace = Regex.Replace(strReplace, @"<[^>]+>", "");
             strReplace = strReplace.Replace(Convert.ToChar(34).ToString(), @"︺");
             strReplace = strReplace.Replace(Convert.ToChar(13).ToString(), "");
             strReplace = strReplace.Replace(Convert.ToChar(10).ToString(), "");
             strReplace = strReplace.Replace(Convert.ToChar(9).ToString(), "");
             strReplace = strReplace.Replace(@"&nbsp;", " ");
             strReplace = strReplace.Replace(@"&gt;", ">");
-            strReplace = strReplace.Replace(@"<", "<");
+            strReplace = strReplace.Replace(@"&lt;", "<");
             return strReplace.Trim();
         }
 
@@ -467,7 +467,7 @@ namespace SoHuHao
             try
             {
 
-                strReplace = @"<[^>]+" + CorrectPattern(start) + @">" + CorrectPattern(last) + @"</[^>]+>";
+                strReplace = CorrectPattern(start) + @"([\s\S]*?)" + CorrectPattern(last);
 
                 Regex r = new Regex(strReplace, RegexOptions.IgnoreCase | RegexOptions.Multiline);
                 foreach (Match mchar in r.Matches(str))
@@ -516,8 +516,8 @@ namespace SoHuHao
             if (URL.Length < 2 || URL.Length > 255 || CurrentUrl.Length < 2)
                 return "";
 
-            CurrentUrl = CurrentUrl.Replace(Convert.ToChar(10).ToString(), "").Replace(Convert.ToChar(13).ToString(), "").Replace(Convert.ToChar(34).ToString(), "").Replace(Convert.ToChar(39).ToString(), @"︺").Replace(@"<[^>]+>", "");
-            URL = URL.Replace(Convert.ToChar(10).ToString(), "").Replace(Convert.ToChar(13).ToString(), "").Replace(Convert.ToChar(34).ToString(), "").Replace(Convert.ToChar(39).ToString(), @"︺").Replace(@"<[^>]+>", "");
+            CurrentUrl = Regex.Replace(CurrentUrl.Replace(Convert.ToChar(10).ToString(), "").Replace(Convert.ToChar(13).ToString(), "").Replace(Convert.ToChar(34).ToString(), "").Replace(Convert.ToChar(39).ToString(), @"︺"), @"<[^>]+>", "");
+            URL = Regex.Replace(URL.Replace(Convert.ToChar(10).ToString(), "").Replace(Convert.ToChar(13).ToString(), "").Replace(Convert.ToChar(34).ToString(), "").Replace(Convert.ToChar(39).ToString(), @"︺"), @"<[^>]+>", "");
             if (CurrentUrl.IndexOf("/", 7) == -1)
             {
                 homeUrl = CurrentUrl;
@@ -547,12 +547,12 @@ namespace SoHuHao
                 string[] strCurrReplace;
                 string[] strURLReplace;
                 strCurrReplace = CurrentUrl.Split(new char[] { '/' });
-                strURLReplace = URL.Split("../".ToCharArray());
+                strURLReplace = URL.Split(new string[] { "../" }, StringSplitOptions.None);
                 int i = strCurrReplace.Length - 1;
                 int ii = strURLReplace.Length - 1;
                 if (i > (ii + 2))
                 {
-                    for (int k = 0; k <= (i - ii); k++)
+                    for (int k = 0; k < (i - ii); k++)
                     {
                         if (k == 0)
                         {
@@ -720,11 +720,11 @@ namespace SoHuHao
                 return strContent;
             string strReplace = @"<[^>]+>";
             Regex rr = new Regex(strReplace, RegexOptions.IgnoreCase | RegexOptions.Multiline);
-            strContent = rr.Replace(strContent, "");
 
-            strReplace = @"<[^>]+" + CorrectPattern(start) + @">" + CorrectPattern(last) + @"</[^>]+>";
+            strReplace = CorrectPattern(start) + @"([\s\S]*?)" + CorrectPattern(last);
             Regex r = new Regex(strReplace, RegexOptions.IgnoreCase | RegexOptions.Multiline);
             strContent = r.Replace(strContent, "");
+            strContent = rr.Replace(strContent, "");
 
             return strContent;
 
@@ -740,7 +740,7 @@ namespace SoHuHao
         public static string CorrectPattern(string str)
         {
             str = str.Replace("\"", "\"");
-            str = str.Replace("'", "\\'");
+            str = str.Replace("'", "\'");
             str = str.Replace("'<'", "'<'");
             str = str.Replace("'>'", "'>'");
             str = str.Replace("'{'", "\\{");
@@ -784,7 +784,7 @@ namespace SoHuHao
                     c[i] = (char)12288;
                     continue;
                 }
-                if (c[i] < 127)
+                if (c[i] > 32 && c[i] < 127)
                     c[i] = (char)(c[i] + 65248);
             }
             return new string(c);
@@ -881,7 +881,7 @@ namespace SoHuHao
                     r = new Regex(strReplace, RegexOptions.IgnoreCase | RegexOptions.Multiline);
                     strContent = r.Replace(strContent, "");
 
-                    strReplace = @"<!--[^\s\S]*?-->";
+                    strReplace = @"<!--[\s\S]*?-->";
                     r = new Regex(strReplace, RegexOptions.IgnoreCase | RegexOptions.Multiline);
                     strContent = r.Replace(strContent, "");
 
@@ -949,9 +949,9 @@ namespace SoHuHao
                 }
 
                 strReplace = @"<[^>]+" + Chr(8) + @">";
-                strReplace += @"<[^>]+" + Chr(9) + @">";
-                strReplace += @"<[^>]+" + Chr(10) + @">";
-                strReplace += @"<[^>]+" + Chr(13) + @">";
+                strReplace += @"|<[^>]+" + Chr(9) + @">";
+                strReplace += @"|<[^>]+" + Chr(10) + @">";
+                strReplace += @"|<[^>]+" + Chr(13) + @">";
 
 
                 r = new Regex(strReplace, RegexOptions.IgnoreCase | RegexOptions.Multiline);
@@ -996,7 +996,7 @@ namespace SoHuHao
             {
                 foreach (Match mchar in Regex.Matches(strContent, @"<[^>]+>", RegexOptions.IgnoreCase | RegexOptions.Multiline))
                 {
-                    reStr = reStr.Replace(mchar.Groups[1].Value, ReplaceTrim(mchar.Groups[1].Value));
+                    reStr = reStr.Replace(mchar.Value, ReplaceTrim(mchar.Value));
                 }
             }
             catch
@@ -1027,7 +1027,7 @@ namespace SoHuHao
                 int slen = start.Length;
                 int llen = last.Length;
 
-                strReplace = @"<[^>]+" + CorrectPattern(start) + @">" + CorrectPattern(last) + @"</[^>]+>";
+                strReplace = CorrectPattern(start) + @"([\s\S]*?)" + CorrectPattern(last);
                 Regex r = new Regex(strReplace, RegexOptions.IgnoreCase);
 
                 foreach (Match mchar in r.Matches(strHTML))
@@ -1073,7 +1073,7 @@ namespace SoHuHao
                 int slen = start.Length;
                 int llen = last.Length;
 
-                strReplace = @"<[^>]+" + CorrectPattern(start) + @">" + CorrectPattern(last) + @"</[^>]+>";
+                strReplace = CorrectPattern(start) + @"([\s\S]*?)" + CorrectPattern(last);
                 Regex r = new Regex(strReplace, RegexOptions.IgnoreCase);
 
                 foreach (Match mchar in r.Matches(strHTML))
@@ -1166,8 +1166,8 @@ namespace SoHuHao
         public string GetLastStr(string strOriginal, string strSymbol)
         {
 
-            int len = strOriginal.LastIndexOf(strSymbol) + strSymbol.Length;
-            strOriginal = strOriginal.Substring(len);
+            int len = strOriginal.LastIndexOf(strSymbol);
+            if (len != -1) strOriginal = strOriginal.Substring(len + strSymbol.Length);
             return strOriginal;
 
         }

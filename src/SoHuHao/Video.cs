@@ -138,8 +138,13 @@ namespace SoHuHao
 
             string prevImg = site.UpdateImg(imgFile, chanPinId);
             string prevVideo = site.UpdateImg(videoFile, chanPinId);
+            // The video's returned address is kept on this record.
+            if (prevVideo != "")
+            {
+                videoUrl = prevVideo;
+            }
 
-            // Only the picture's returned address is saved, as a TuPian row for this product.
+            // The picture's returned address is saved as a TuPian row for this product.
             if (prevImg != "")
             {
                 DataAccess dao = new DataAccess();

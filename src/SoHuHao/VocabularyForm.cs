@@ -241,10 +241,9 @@ namespace SoHuHao
             string[] rss = TextHelper.Split(csDaoru, "\r\n");
             OnOutStr("共 " + rss.Length.ToString() + " 词语，需判断是否已存在！");
             OnWait();
-            // This filter matches no stored word unless one has id -1, so the table holds the
-            // RndCiYu columns and starts with no rows. The duplicate test below therefore compares
-            // only lines from this file.
-            DataTable dataTable = dataAccess.GetTable("select * from RndCiYu where id=-1");
+            // The table holds the stored words, so the duplicate test below compares each line
+            // with them and with the lines before it; only the added rows are written.
+            DataTable dataTable = dataAccess.GetTable("select * from RndCiYu");
             OnWait();
             try
             {
@@ -280,7 +279,6 @@ namespace SoHuHao
                 OnOutStr("更新结束！");
                 OnComplate();
             }
-            OnComplate();
         }
 
         string fileDaochu;

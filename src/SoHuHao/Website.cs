@@ -364,22 +364,22 @@ namespace SoHuHao {
             this.kw3Str = row["Kw3Str"].ToString();
             this.youXiaoQi = row["YouXiaoQi"].ToString();
             this.xingHao = row["XingHao"].ToString();
-            this.pinPai = row["XiHao"].ToString();
-            this.danJia = row["YouJi"].ToString();
-            this.faHuo = row["HanShu"].ToString();
-            this.yunShu = row["FayunDi"].ToString();
-            this.chanDi = row["QiYunLiang"].ToString();
-            this.leiBie = row["DanWei"].ToString();
-            this.guiGe = row["JiaGe"].ToString();
-            this.danWei = row["QiDingLiang"].ToString();
-            this.jiaGe = row["ZongLiang"].ToString();
-            this.qiDingLiang = row["XiaoYu"].ToString();
-            this.zongLiang = row["YouShi"].ToString();
+            this.pinPai = row["PinPai"].ToString();
+            this.danJia = row["DanJia"].ToString();
+            this.faHuo = row["FaHuo"].ToString();
+            this.yunShu = row["YunShu"].ToString();
+            this.chanDi = row["ChanDi"].ToString();
+            this.leiBie = row["LeiBie"].ToString();
+            this.guiGe = row["GuiGe"].ToString();
+            this.danWei = row["DanWei"].ToString();
+            this.jiaGe = row["JiaGe"].ToString();
+            this.qiDingLiang = row["QiDingLiang"].ToString();
+            this.zongLiang = row["ZongLiang"].ToString();
             this.tuiJian = row["TuiJian"].ToString();
             this.a1Id = row["A1Str"].ToString();
             this.a2Id = row["A2Str"].ToString();
             this.a3Id = row["A3Str"].ToString();
-            this.youShi = row["YouJian"].ToString();
+            this.youShi = row["YouShi"].ToString();
         }
 
         // 重新加载类型
@@ -631,10 +631,12 @@ namespace SoHuHao {
         // 描述
         public string Description {
             get {
-                if (ChContent.Length >= DescriptionLength)
-                    return ChContent.Substring(0, DescriptionLength) + "...";
+                // ChContent expands the random tags anew on each read, so it is read once.
+                string chContent = ChContent;
+                if (chContent.Length >= DescriptionLength)
+                    return chContent.Substring(0, DescriptionLength) + "...";
                 else
-                    return ChContent + "...";
+                    return chContent + "...";
             }
         }
 
