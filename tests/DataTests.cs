@@ -115,11 +115,11 @@ namespace Tests
             DataRow dr = new DataAccess().GetRow("select * from sys_config where Id=1");
             Assert.Equal(System.DateTime.Today, dr["DateTime"]);
             Assert.Equal(new object[] { 5, 9, 60, 7 }, new[] { dr["BiaotiLen"], dr["ImgMax"], dr["NeiRongLen"], dr["TodayCount"] });
-            ShopState.SecondScore = ShopState.ItemCount = ShopState.TodayCount = 0;
-            ShopState.IsActive = false;
+            ShopState.DailyLimit = ShopState.IntervalTo = ShopState.TodayCount = 0;
+            ShopState.ShowNotify = false;
             Kit.Call(main, "LoadConfig");
-            Assert.Equal(new[] { 5, 9, 60, 7 }, new[] { ShopState.SecondScore, ShopState.ItemCount, ShopState.UserRank, ShopState.TodayCount });
-            Assert.True(ShopState.IsActive);
+            Assert.Equal(new[] { 5, 9, 60, 7 }, new[] { ShopState.DailyLimit, ShopState.IntervalTo, ShopState.IntervalFrom, ShopState.TodayCount });
+            Assert.True(ShopState.ShowNotify);
             new DataAccess().RunSql("update sys_config set DateTime=@0", System.DateTime.Today.AddDays(-1));
             Kit.Call(main, "LoadConfig");
             Assert.Equal(0, ShopState.TodayCount);

@@ -22,46 +22,39 @@ namespace Client.ProductPicker
         public static bool IsDirty;
         public static bool IsEnabled;
         // 停止发送时为 true
-        public static bool IsFirstRun = true;
+        public static bool IsStopped = true;
         public static DateTime StartTime = DateTime.Now;
         // 授权服务器地址
         public static string DefaultLabel = ConfigurationManager.AppSettings["LicenceServer"];
 
         // sys_config: BiaotiLen 每日上限, NeiRongLen/ImgMax 发送间隔, GroupId, ShowNotifyNum,
         // TodayCount 当日已发送, CycNum, ShowNotify 弹出提示, CycType 暂停到, ExitWithTime 定时暂停
-        public static int SecondScore;
-        public static int UserRank;
-        public static int ItemCount;
-        public static string Remark = "";
-        public static int FirstScore;
+        public static int DailyLimit;
+        public static int IntervalFrom;
+        public static int IntervalTo;
+        public static string GroupId = "";
+        public static int ShowNotifyNum;
         public static int TodayCount;
         public static int CycleCount;
-        public static bool IsActive;
-        public static string Note = "";
-        public static bool IsSelected;
-
-        // 当日已发送，即 TodayCount
-        public static int SentCount
-        {
-            get { return TodayCount; }
-            set { TodayCount = value; }
-        }
+        public static bool ShowNotify;
+        public static string PauseUntil = "";
+        public static bool TimedPause;
 
         public static void SaveSettings()
         {
             DataAccess da = new DataAccess();
             da.BuilderEdit("SELECT * FROM sys_config WHERE Id=1");
-            da.dr["BiaotiLen"] = SecondScore;
-            da.dr["NeiRongLen"] = UserRank;
-            da.dr["ImgMax"] = ItemCount;
-            da.dr["GroupId"] = Remark;
-            da.dr["ShowNotifyNum"] = FirstScore;
+            da.dr["BiaotiLen"] = DailyLimit;
+            da.dr["NeiRongLen"] = IntervalFrom;
+            da.dr["ImgMax"] = IntervalTo;
+            da.dr["GroupId"] = GroupId;
+            da.dr["ShowNotifyNum"] = ShowNotifyNum;
             da.dr["DateTime"] = DateTime.Today;
             da.dr["TodayCount"] = TodayCount;
             da.dr["CycNum"] = CycleCount;
-            da.dr["ShowNotify"] = IsActive;
-            da.dr["CycType"] = Note;
-            da.dr["ExitWithTime"] = IsSelected;
+            da.dr["ShowNotify"] = ShowNotify;
+            da.dr["CycType"] = PauseUntil;
+            da.dr["ExitWithTime"] = TimedPause;
             da.BuilderEditClose();
         }
     }

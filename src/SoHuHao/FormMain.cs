@@ -169,7 +169,7 @@ namespace SoHuHao
 
         public void ReFreshStateMethod(int totalCount, int sendCount)
         {
-            lblState.Text = "版本:" + ShopState.TodayCount.ToString() + " 产品:" + ShopState.SecondScore.ToString() + " 共有(" + totalCount.ToString() + ")-已完成(" + sendCount.ToString() + ")-未完成(" + (totalCount - sendCount).ToString() + ")";
+            lblState.Text = "版本:" + ShopState.TodayCount.ToString() + " 产品:" + ShopState.DailyLimit.ToString() + " 共有(" + totalCount.ToString() + ")-已完成(" + sendCount.ToString() + ")-未完成(" + (totalCount - sendCount).ToString() + ")";
         }
 
         // 重新载入产品
@@ -422,17 +422,17 @@ namespace SoHuHao
 
             // All settings come from the single sys_config row with Id 1.
             DataRow dr = da.GetRow("SELECT * FROM sys_config WHERE Id=1");
-            ShopState.SecondScore = Convert.ToInt32(dr["BiaotiLen"]);
-            ShopState.UserRank = Convert.ToInt32(dr["NeiRongLen"]);
-            ShopState.ItemCount = Convert.ToInt32(dr["ImgMax"]);
-            ShopState.Remark = dr["GroupId"].ToString();
-            ShopState.FirstScore = Convert.ToInt32(dr["ShowNotifyNum"]);
+            ShopState.DailyLimit = Convert.ToInt32(dr["BiaotiLen"]);
+            ShopState.IntervalFrom = Convert.ToInt32(dr["NeiRongLen"]);
+            ShopState.IntervalTo = Convert.ToInt32(dr["ImgMax"]);
+            ShopState.GroupId = dr["GroupId"].ToString();
+            ShopState.ShowNotifyNum = Convert.ToInt32(dr["ShowNotifyNum"]);
             DateTime date = Convert.ToDateTime(dr["DateTime"]);
             ShopState.TodayCount = Convert.ToInt32(dr["TodayCount"]);
             ShopState.CycleCount = Convert.ToInt32(dr["CycNum"]);
-            ShopState.IsActive = Convert.ToBoolean(dr["ShowNotify"]);
-            ShopState.Note = dr["CycType"].ToString();
-            ShopState.IsSelected = Convert.ToBoolean(dr["ExitWithTime"]);
+            ShopState.ShowNotify = Convert.ToBoolean(dr["ShowNotify"]);
+            ShopState.PauseUntil = dr["CycType"].ToString();
+            ShopState.TimedPause = Convert.ToBoolean(dr["ExitWithTime"]);
 
             // TodayCount is a per-day counter: when the stored date is not today, it restarts at
             // 0. This reset happens only in memory.
@@ -552,7 +552,7 @@ namespace SoHuHao
         {
             // The popup shows only when notifications are on, and never for a log whose Id is "3".
             // It fades in over 600 ms, stays 5 s, and fades out over 600 ms.
-            if (ShopState.IsActive && log.Id != "3")
+            if (ShopState.ShowNotify && log.Id != "3")
             {
                 TaskMsg.Show("SoHo搜狐浩", ShopState.SiteName + " -> " + log.LogContent, 600, 5000, 600);
             }
@@ -674,10 +674,9 @@ namespace SoHuHao
 
         public void SendSwitchMethod(bool flag)
         {
-            // IsFirstRun is the inverse of the send flag: true while stopped.
             btnStartSend.Enabled = !flag;
             btnStopSend.Enabled = flag;
-            ShopState.IsFirstRun = !flag;
+            ShopState.IsStopped = !flag;
         }
 
         // 复制日志信息

@@ -230,25 +230,25 @@ namespace SoHuHao
         {
             // A Value outside the control's Minimum to Maximum range throws; this control keeps
             // the default range of 0 to 100.
-            numericUpDownUpdate.Value = (decimal)ShopState.ItemCount;
-            numericUpDownUpdateT.Value = (decimal)ShopState.UserRank;
-            checkBoxPublish.Checked = ShopState.IsActive;
+            numericUpDownUpdate.Value = (decimal)ShopState.IntervalTo;
+            numericUpDownUpdateT.Value = (decimal)ShopState.IntervalFrom;
+            checkBoxPublish.Checked = ShopState.ShowNotify;
             // Minimum is 1, so a stored 0 throws.
-            numericUpDownMaxThread.Value = (decimal)ShopState.SecondScore;
+            numericUpDownMaxThread.Value = (decimal)ShopState.DailyLimit;
 			// Parsed as a date and time; only the time of day is shown.
-			dateTimePickerTime.Text=ShopState.Note;
-            checkBoxTime.Checked = ShopState.IsSelected;
+			dateTimePickerTime.Text=ShopState.PauseUntil;
+            checkBoxTime.Checked = ShopState.TimedPause;
         }
 
         private void buttonOk_Click(object sender, System.EventArgs e)
         {
-            ShopState.ItemCount = (int)numericUpDownUpdate.Value;
-            ShopState.UserRank = (int)numericUpDownUpdateT.Value;
-            ShopState.IsActive = checkBoxPublish.Checked;
-            ShopState.IsSelected = checkBoxTime.Checked;
+            ShopState.IntervalTo = (int)numericUpDownUpdate.Value;
+            ShopState.IntervalFrom = (int)numericUpDownUpdateT.Value;
+            ShopState.ShowNotify = checkBoxPublish.Checked;
+            ShopState.TimedPause = checkBoxTime.Checked;
             // Text follows the custom format, saving e.g. "08:30:00".
-            ShopState.Note = dateTimePickerTime.Text;
-            ShopState.SecondScore = (int)numericUpDownMaxThread.Value;
+            ShopState.PauseUntil = dateTimePickerTime.Text;
+            ShopState.DailyLimit = (int)numericUpDownMaxThread.Value;
             ShopState.SaveSettings();
             // The button itself returns Cancel; setting OK here, after saving, is what the caller
             // sees.

@@ -163,7 +163,7 @@ namespace SoHuHao {
 
         // 记录一个发布成功的文件
         public void SendOK(string str) {
-            ShopState.SentCount++;
+            ShopState.TodayCount++;
             // 保存设置
             ShopState.SaveSettings();
             SendComplate();
@@ -181,8 +181,8 @@ namespace SoHuHao {
         public void ThreadSleep() {
             System.Random ran = new System.Random(System.Environment.TickCount);
 
-            int subInd = System.Math.Max(ShopState.ItemCount, ShopState.UserRank);
-            int minInd = System.Math.Min(ShopState.ItemCount, ShopState.UserRank);
+            int subInd = System.Math.Max(ShopState.IntervalTo, ShopState.IntervalFrom);
+            int minInd = System.Math.Min(ShopState.IntervalTo, ShopState.IntervalFrom);
 
             Thread.Sleep(ran.Next(minInd, subInd) * 1000);
         }
@@ -262,8 +262,8 @@ namespace SoHuHao {
         // 启动
         public virtual void Run() {
             // 是否处于暂停时间
-            if ((ShopState.IsSelected) && ( System.DateTime.Now <= System.Convert.ToDateTime(ShopState.Note))) {
-                OutLogStr( Properties_Resources.Website_TextContent45, Properties_Resources.Website_TextContent46 + ShopState.Note + Properties_Resources.Website_TextContent47);
+            if ((ShopState.TimedPause) && ( System.DateTime.Now <= System.Convert.ToDateTime(ShopState.PauseUntil))) {
+                OutLogStr( Properties_Resources.Website_TextContent45, Properties_Resources.Website_TextContent46 + ShopState.PauseUntil + Properties_Resources.Website_TextContent47);
             }
 
             // 登录
@@ -277,12 +277,12 @@ namespace SoHuHao {
 
             while (true) {
                 // 当前是否在暂停
-                while ((ShopState.IsSelected) && (System.DateTime.Now <= System.Convert.ToDateTime(ShopState.Note))) {
+                while ((ShopState.TimedPause) && (System.DateTime.Now <= System.Convert.ToDateTime(ShopState.PauseUntil))) {
                     System.Threading.Thread.Sleep(1000);
                 }
 
                 // 检查是否要停止
-                if (ShopState.IsLoaded == false || ShopState.IsFirstRun) {
+                if (ShopState.IsLoaded == false || ShopState.IsStopped) {
                     return;
                 }
 
@@ -294,8 +294,8 @@ namespace SoHuHao {
                 }
 
                 // 检查是否已满
-                if (ShopState.SentCount >= ShopState.SecondScore) {
-                    OutLogStr(Properties_Resources.Website_TextContent53, Properties_Resources.Website_TextContent54 + ShopState.SentCount.ToString() + Properties_Resources.Website_TextContent55);
+                if (ShopState.TodayCount >= ShopState.DailyLimit) {
+                    OutLogStr(Properties_Resources.Website_TextContent53, Properties_Resources.Website_TextContent54 + ShopState.TodayCount.ToString() + Properties_Resources.Website_TextContent55);
                     OnSendSwitch(false);
                     return;
                 }
@@ -348,7 +348,7 @@ namespace SoHuHao {
                     ThreadSleep();
                 }
                 // 检查线程状态
-                if (ShopState.IsFirstRun) {
+                if (ShopState.IsStopped) {
                     break;
                 }
             }
