@@ -550,9 +550,9 @@ namespace SoHuHao
         
         public void OutLogMethod(Log log)
         {
-            // The popup shows only when notifications are on, and never for a log whose Id is "3".
+            // The popup shows only when notifications are on, and never for a status log.
             // It fades in over 600 ms, stays 5 s, and fades out over 600 ms.
-            if (ShopState.ShowNotify && log.Id != "3")
+            if (ShopState.ShowNotify && log.Id != Properties_Resources.StatusLogId)
             {
                 TaskMsg.Show("SoHo搜狐浩", ShopState.SiteName + " -> " + log.LogContent, 600, 5000, 600);
             }

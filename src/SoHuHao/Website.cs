@@ -45,9 +45,9 @@ namespace SoHuHao {
         public void ReLoadImgs() {
             imgList = new List<string>();
             DataAccess da = new DataAccess();
-            DataTable dt = da.GetTable(string.Format(Properties_Resources.Website_TextContent00, this.curCp.Id));
+            DataTable dt = da.GetTable(string.Format(Properties_Resources.TuPianSql, this.curCp.Id));
             foreach (DataRow row in dt.Rows) {
-                string imgUrl = row[Properties_Resources.Website_TextContent01].ToString().Trim();
+                string imgUrl = row[Properties_Resources.ImgUrlColumn].ToString().Trim();
                 if (imgUrl != "") {
                     imgList.Add(imgUrl);
                 }
@@ -80,11 +80,11 @@ namespace SoHuHao {
         public void ReLoadRndJuZi() {
             rndJuZiList = new List<string>();
             DataAccess da = new DataAccess();
-            DataTable dt = da.GetTable(Properties_Resources.Website_TextContent02);
+            DataTable dt = da.GetTable(Properties_Resources.RndJuZiSql);
             foreach (DataRow row in dt.Rows) {
-                string juzi = row[Properties_Resources.Website_TextContent03].ToString();
-                int bl = juzi.IndexOf(Properties_Resources.Website_TextContent04);
-                int br = juzi.IndexOf(Properties_Resources.Website_TextContent05);
+                string juzi = row[Properties_Resources.QuestionCColumn].ToString();
+                int bl = juzi.IndexOf(Properties_Resources.BodyStartTag);
+                int br = juzi.IndexOf(Properties_Resources.BodyEndTag);
                 if (bl != -1 && br != -1) {
                     juzi = juzi.Substring(bl + 6, br - bl - 6);
                 }
@@ -96,7 +96,7 @@ namespace SoHuHao {
         public void ReLoadCiYu() {
             rndCiYuList = new List<string>();
             DataAccess da = new DataAccess();
-            DataTable dt = da.GetTable(Properties_Resources.Website_TextContent06);
+            DataTable dt = da.GetTable(Properties_Resources.RndCiYuSql);
             foreach (DataRow row in dt.Rows) {
                 string juzi = row["Content"].ToString();
                 rndCiYuList.Add(juzi);
@@ -121,11 +121,11 @@ namespace SoHuHao {
         public void ReLoadNeiRong() {
             neiRongList = new List<NeiRong>();
             DataAccess da = new DataAccess();
-            DataTable dt = da.GetTable(string.Format(Properties_Resources.Website_TextContent07, this.curCp.Id));
+            DataTable dt = da.GetTable(string.Format(Properties_Resources.NeiRongSql, this.curCp.Id));
             foreach (DataRow row in dt.Rows) {
                 string juzi = row["Content"].ToString();
-                int bl = juzi.IndexOf(Properties_Resources.Website_TextContent08);
-                int br = juzi.IndexOf(Properties_Resources.Website_TextContent09);
+                int bl = juzi.IndexOf(Properties_Resources.BodyStartTag);
+                int br = juzi.IndexOf(Properties_Resources.BodyEndTag);
                 if (bl != -1 && br != -1) {
                     juzi = juzi.Substring(bl + 6, br - bl - 6);
                 }
@@ -144,7 +144,7 @@ namespace SoHuHao {
         // 从数据库加载文字
         public void ReLoadWenZi() {
             DataAccess da = new DataAccess();
-            DataTable dt = da.GetTable(Properties_Resources.Website_TextContent10);
+            DataTable dt = da.GetTable(Properties_Resources.WenZiTiHuanSql);
             wenZiList = new List<TextReplacement>();
             foreach (DataRow row in dt.Rows) {
                 wenZiList.Add(new TextReplacement(row["OldWenZi"].ToString(), row["NewWenZi"].ToString(), row["Status"].ToString()));
@@ -167,7 +167,7 @@ namespace SoHuHao {
             // 保存设置
             ShopState.SaveSettings();
             SendComplate();
-            Log li = new Log(Properties_Resources.Website_TextContent11, this.curBt.BiaoTiName, str, this.curNr.Id, System.DateTime.Now);
+            Log li = new Log(Properties_Resources.SuccessLogId, this.curBt.BiaoTiName, str, this.curNr.Id, System.DateTime.Now);
             this.OnLog(li);
         }
 
@@ -190,9 +190,9 @@ namespace SoHuHao {
         // 获取下一个标题 , 并设置为正在发送
         public BiaoTi GetBiaoTi() {
             DataAccess da = new DataAccess();
-            System.Data.DataRow row = da.GetRow(Properties_Resources.Website_TextContent12 + this.curCp.Id + Properties_Resources.Website_TextContent13);
+            System.Data.DataRow row = da.GetRow(Properties_Resources.NextBiaoTiSql + this.curCp.Id + Properties_Resources.NextBiaoTiSqlOrder);
             if (row != null) {
-                return new BiaoTi(row[Properties_Resources.Website_TextContent14].ToString(), row[Properties_Resources.Website_TextContent15].ToString(), row[Properties_Resources.Website_TextContent16].ToString(), row[Properties_Resources.Website_TextContent17].ToString(), row[Properties_Resources.Website_TextContent18].ToString(), row[Properties_Resources.Website_TextContent19].ToString(), (SendState)row[Properties_Resources.Website_TextContent20]);
+                return new BiaoTi(row[Properties_Resources.IdColumn].ToString(), row[Properties_Resources.TitleColumn].ToString(), row[Properties_Resources.ChanPinIdColumn].ToString(), row[Properties_Resources.AuthorColumn].ToString(), row[Properties_Resources.ArticleUrlColumn].ToString(), row[Properties_Resources.ArticleSiteColumn].ToString(), (SendState)row[Properties_Resources.StateColumn]);
             } else
                 return null;
         }
@@ -200,30 +200,30 @@ namespace SoHuHao {
         public virtual void GetPostUrl() { }
         // c1 c2 c3 c4 的指向提取
         public void GetCStr() {
-            DataAccess da = new DataAccess(Application.StartupPath + Properties_Resources.Website_TextContent21 + this.className + Properties_Resources.Website_TextContent22);
-            System.Data.DataTable dt = da.GetTable(Properties_Resources.Website_TextContent23 + this.c1Id + Properties_Resources.Website_TextContent24);
+            DataAccess da = new DataAccess(Application.StartupPath + Properties_Resources.PathSeparator + this.className + Properties_Resources.MdbExtension);
+            System.Data.DataTable dt = da.GetTable(Properties_Resources.CategoryByIdSql + this.c1Id + Properties_Resources.SqlQuote);
             if (dt.Rows.Count > 0) {
-                this.c1Str = dt.Rows[0][Properties_Resources.Website_TextContent25].ToString();
+                this.c1Str = dt.Rows[0][Properties_Resources.NameColumn].ToString();
             }
 
             if (c2Id != Properties_Resources.ParamNotFind) {
-                System.Data.DataTable dt2 = da.GetTable(Properties_Resources.Website_TextContent26 + this.c2Id + Properties_Resources.Website_TextContent27);
+                System.Data.DataTable dt2 = da.GetTable(Properties_Resources.CategoryByIdSql + this.c2Id + Properties_Resources.SqlQuote);
                 if (dt2.Rows.Count > 0) {
-                    this.c2Str = dt2.Rows[0][Properties_Resources.Website_TextContent28].ToString();
+                    this.c2Str = dt2.Rows[0][Properties_Resources.NameColumn].ToString();
                 }
             }
 
             if (c3Id != Properties_Resources.ParamNotFind) {
-                System.Data.DataTable dt3 = da.GetTable(Properties_Resources.Website_TextContent29 + this.c3Id + Properties_Resources.Website_TextContent30);
+                System.Data.DataTable dt3 = da.GetTable(Properties_Resources.CategoryByIdSql + this.c3Id + Properties_Resources.SqlQuote);
                 if (dt3.Rows.Count > 0) {
-                    this.c3Str = dt3.Rows[0][Properties_Resources.Website_TextContent31].ToString();
+                    this.c3Str = dt3.Rows[0][Properties_Resources.NameColumn].ToString();
                 }
             }
 
             if (c4Id != Properties_Resources.ParamNotFind) {
-                System.Data.DataTable dt4 = da.GetTable(Properties_Resources.Website_TextContent32 + this.c4Id + Properties_Resources.Website_TextContent33);
+                System.Data.DataTable dt4 = da.GetTable(Properties_Resources.CategoryByIdSql + this.c4Id + Properties_Resources.SqlQuote);
                 if (dt4.Rows.Count > 0) {
-                    this.c4Str = dt4.Rows[0][Properties_Resources.Website_TextContent34].ToString();
+                    this.c4Str = dt4.Rows[0][Properties_Resources.NameColumn].ToString();
                 }
             }
 
@@ -233,22 +233,22 @@ namespace SoHuHao {
         public void GetAStr() {
             DataAccess da = new DataAccess();
 
-            System.Data.DataTable dt = da.GetTable(Properties_Resources.Website_TextContent35 + this.a1Id + Properties_Resources.Website_TextContent36);
+            System.Data.DataTable dt = da.GetTable(Properties_Resources.ShuXingByIdSql + this.a1Id + Properties_Resources.SqlQuote);
             if (dt.Rows.Count > 0) {
-                this.a1Str = dt.Rows[0][Properties_Resources.Website_TextContent37].ToString();
+                this.a1Str = dt.Rows[0][Properties_Resources.NameColumn].ToString();
             }
 
             if (a2Id != Properties_Resources.ParamNotFind) {
-                System.Data.DataTable dt2 = da.GetTable(Properties_Resources.Website_TextContent38 + this.a2Id + Properties_Resources.Website_TextContent39);
+                System.Data.DataTable dt2 = da.GetTable(Properties_Resources.ShuXingByIdSql + this.a2Id + Properties_Resources.SqlQuote);
                 if (dt2.Rows.Count > 0) {
-                    this.a2Str = dt2.Rows[0][Properties_Resources.Website_TextContent40].ToString();
+                    this.a2Str = dt2.Rows[0][Properties_Resources.NameColumn].ToString();
                 }
             }
 
             if (a3Id != Properties_Resources.ParamNotFind) {
-                System.Data.DataTable dt3 = da.GetTable(Properties_Resources.Website_TextContent41 + this.a3Id + Properties_Resources.Website_TextContent42);
+                System.Data.DataTable dt3 = da.GetTable(Properties_Resources.ShuXingByIdSql + this.a3Id + Properties_Resources.SqlQuote);
                 if (dt3.Rows.Count > 0) {
-                    this.a3Str = dt3.Rows[0][Properties_Resources.Website_TextContent43].ToString();
+                    this.a3Str = dt3.Rows[0][Properties_Resources.NameColumn].ToString();
                 }
             }
         }
@@ -256,19 +256,19 @@ namespace SoHuHao {
         public int GetTotalNoSend() {
             DataAccess da = new DataAccess();
 
-            return da.GetRsCount( Properties_Resources.Website_TextContent44 );
+            return da.GetRsCount( Properties_Resources.NotSentSql );
         }
 
         // 启动
         public virtual void Run() {
             // 是否处于暂停时间
             if ((ShopState.TimedPause) && ( System.DateTime.Now <= System.Convert.ToDateTime(ShopState.PauseUntil))) {
-                OutLogStr( Properties_Resources.Website_TextContent45, Properties_Resources.Website_TextContent46 + ShopState.PauseUntil + Properties_Resources.Website_TextContent47);
+                OutLogStr( Properties_Resources.PauseLog, Properties_Resources.PauseUntilText + ShopState.PauseUntil + Properties_Resources.PauseResumeText);
             }
 
             // 登录
             if (this.Login() == null) {
-                OutLogStr(Properties_Resources.Website_TextContent48, Properties_Resources.Website_TextContent49);
+                OutLogStr(Properties_Resources.LoginLog, Properties_Resources.LoginFailedText);
                 this.OnSendSwitch(false); // 线程结束
                 return;
             }
@@ -288,14 +288,14 @@ namespace SoHuHao {
 
                 // 无数据
                 if (this.GetTotalNoSend() == 0) {
-                    OutLogStr(Properties_Resources.Website_TextContent51, Properties_Resources.Website_TextContent52);
+                    OutLogStr(Properties_Resources.DoneLog, Properties_Resources.NoBiaoTiLeftText);
                     OnSendSwitch(false);
                     return;
                 }
 
                 // 检查是否已满
                 if (ShopState.TodayCount >= ShopState.DailyLimit) {
-                    OutLogStr(Properties_Resources.Website_TextContent53, Properties_Resources.Website_TextContent54 + ShopState.TodayCount.ToString() + Properties_Resources.Website_TextContent55);
+                    OutLogStr(Properties_Resources.FullLog, Properties_Resources.SentTodayText + ShopState.TodayCount.ToString() + Properties_Resources.DailyLimitReachedText);
                     OnSendSwitch(false);
                     return;
                 }
@@ -303,7 +303,7 @@ namespace SoHuHao {
                 // 获取产品
                 this.curCp = GetChanPin();
                 if (curCp == null) {
-                    OutLogStr(GetType().Name, Properties_Resources.Website_TextContent57);
+                    OutLogStr(GetType().Name, Properties_Resources.NoChanPinText);
                     OnSendSwitch(false);
                     return;
                 }
@@ -313,7 +313,7 @@ namespace SoHuHao {
                 if (curBt == null) {
                     this.curCp.SendComplate();
                     curCp.FreshListItem();
-                    OutLogStr(curCp.ChanPinName, Properties_Resources.Website_TextContent58 + curCp.ChanPinName + Properties_Resources.Website_TextContent59);
+                    OutLogStr(curCp.ChanPinName, Properties_Resources.ChanPinOpen + curCp.ChanPinName + Properties_Resources.NoBiaoTiClose);
                     ThreadSleep();
                     continue;
                 }
@@ -323,7 +323,7 @@ namespace SoHuHao {
                 List<NeiRong> neiRongList = GetNeiRong();
                 if (neiRongList.Count == 0) {
                     this.curCp.SendComplate();
-                    this.OutLogStr(Properties_Resources.Website_TextContent61, Properties_Resources.Website_TextContent62 + curCp.ChanPinName + Properties_Resources.Website_TextContent63);
+                    this.OutLogStr(Properties_Resources.NeiRongLog, Properties_Resources.ChanPinOpen + curCp.ChanPinName + Properties_Resources.NoNeiRongClose);
                     ThreadSleep();
                     continue;
                 }
@@ -357,7 +357,7 @@ namespace SoHuHao {
         // 重新加载属性
         public void ReLoadShuXing() {
             DataAccess da = new DataAccess();
-            System.Data.DataRow row = da.GetRow( Properties_Resources.Website_TextContent64 );
+            System.Data.DataRow row = da.GetRow( Properties_Resources.ShuXingSql );
             this.bianHaoStr = row["BianHaoStr"].ToString();
             this.kw1Str = row["Kw1Str"].ToString();
             this.kw2Str = row["Kw2Str"].ToString();
@@ -385,7 +385,7 @@ namespace SoHuHao {
         // 重新加载类型
         public void ReLoadFenLei() {
             DataAccess da = new DataAccess();
-            System.Data.DataRow row = da.GetRow(string.Format(Properties_Resources.Website_TextContent65, this.className));
+            System.Data.DataRow row = da.GetRow(string.Format(Properties_Resources.FenLeiSql, this.className));
             msgType = row["MsgType"].ToString();
             c1Id = row["C1Str"].ToString();
             c2Id = row["C2Str"].ToString();
@@ -404,7 +404,7 @@ namespace SoHuHao {
 
         // GB2312编码
         public string EncodeGb2312(string str) {
-            return System.Web.HttpUtility.UrlEncode(str, System.Text.Encoding.GetEncoding( Properties_Resources.Website_TextContent66 ));
+            return System.Web.HttpUtility.UrlEncode(str, System.Text.Encoding.GetEncoding( Properties_Resources.Gb2312 ));
         }
 
         // 要先获取句子
@@ -414,66 +414,66 @@ namespace SoHuHao {
             List<string> juzi = GetRndJuZi();
             if (juzi.Count > 0) {
                 int juziInd = 0;
-                while (str.Contains(Properties_Resources.Website_TextContent67)) {
+                while (str.Contains(Properties_Resources.RndJuZiTag)) {
                     if (juziInd >= juzi.Count) {
                         juziInd = 0;
                     }
-                    str = TextHelper.Replace(str, Properties_Resources.Website_TextContent67, juzi[juziInd], 1);
+                    str = TextHelper.Replace(str, Properties_Resources.RndJuZiTag, juzi[juziInd], 1);
                     juziInd++;
                 }
             } else {
-                str = str.Replace(Properties_Resources.Website_TextContent67, "");
+                str = str.Replace(Properties_Resources.RndJuZiTag, "");
             }
 
             //替换随机词语
             List<string> ciyu = GetRndCiYu();
             if (ciyu.Count > 0) {
                 int ciyuInd = 0;
-                while (str.Contains(Properties_Resources.Website_TextContent71)) {
+                while (str.Contains(Properties_Resources.RndCiYuTag)) {
                     if (ciyuInd >= ciyu.Count) {
                         ciyuInd = 0;
                     }
-                    str = TextHelper.Replace(str, Properties_Resources.Website_TextContent71, ciyu[ciyuInd], 1);
+                    str = TextHelper.Replace(str, Properties_Resources.RndCiYuTag, ciyu[ciyuInd], 1);
                     ciyuInd++;
                 }
             } else {
-                str = str.Replace(Properties_Resources.Website_TextContent71, "");
+                str = str.Replace(Properties_Resources.RndCiYuTag, "");
             }
 
 
             //乱字符[随机字母]
-            while (str.Contains(Properties_Resources.Website_TextContent75)) {
-                str = TextHelper.Replace(str, Properties_Resources.Website_TextContent75, TextHelper.GetARandWord(), 1);
+            while (str.Contains(Properties_Resources.RndLetterTag)) {
+                str = TextHelper.Replace(str, Properties_Resources.RndLetterTag, TextHelper.GetARandWord(), 1);
             }
 
             //乱数字[随机数字]
-            while (str.Contains(Properties_Resources.Website_TextContent77)) {
-                str = TextHelper.Replace(str, Properties_Resources.Website_TextContent77, TextHelper.GetARandNum(), 1);
+            while (str.Contains(Properties_Resources.RndNumberTag)) {
+                str = TextHelper.Replace(str, Properties_Resources.RndNumberTag, TextHelper.GetARandNum(), 1);
             }
 
             //乱标点字符[特殊字符]
-            while (str.Contains(Properties_Resources.Website_TextContent79)) {
-                str = TextHelper.Replace(str, Properties_Resources.Website_TextContent79, TextHelper.GetATeShuWord(), 1);
+            while (str.Contains(Properties_Resources.SpecialCharTag)) {
+                str = TextHelper.Replace(str, Properties_Resources.SpecialCharTag, TextHelper.GetATeShuWord(), 1);
             }
 
             //替换图片
             List<string> imgs = GetRndImgs();
             if (imgs.Count > 0) {
                 int imgInd = 0;
-                while (str.Contains(Properties_Resources.Website_TextContent81)) {
+                while (str.Contains(Properties_Resources.ImageTag)) {
                     if (imgInd >= imgs.Count) {
                         imgInd = 0;
                     }
 
                     string imgUrl = GetFullImgUrl(imgs[imgInd]);
 
-                    string imgRnd = Properties_Resources.Website_TextContent83 + imgUrl + Properties_Resources.Website_TextContent84;
+                    string imgRnd = Properties_Resources.ImgTagStart + imgUrl + Properties_Resources.ImgTagEnd;
 
-                    str = TextHelper.Replace(str, Properties_Resources.Website_TextContent81, imgRnd, 1);
+                    str = TextHelper.Replace(str, Properties_Resources.ImageTag, imgRnd, 1);
                     imgInd++;
                 }
             } else {
-                str = str.Replace(Properties_Resources.Website_TextContent81, "");
+                str = str.Replace(Properties_Resources.ImageTag, "");
             }
 
             // 内容替换
@@ -481,12 +481,12 @@ namespace SoHuHao {
                 str = str.Replace(wenzi.OldWenZi, wenzi.NewWenZi);
             }
 
-            str = str.Replace(Properties_Resources.Website_TextContent86, this.curBt.BiaoTiName);
-            str = str.Replace(Properties_Resources.Website_TextContent87, this.curBt.Param1);
-            str = str.Replace(Properties_Resources.Website_TextContent88, this.curBt.Param2);
-            str = str.Replace(Properties_Resources.Website_TextContent89, this.curBt.Param3);
+            str = str.Replace(Properties_Resources.TitleTag, this.curBt.BiaoTiName);
+            str = str.Replace(Properties_Resources.Keyword1Tag, this.curBt.Param1);
+            str = str.Replace(Properties_Resources.Keyword2Tag, this.curBt.Param2);
+            str = str.Replace(Properties_Resources.Keyword3Tag, this.curBt.Param3);
 
-            str = str.Replace(Properties_Resources.Website_TextContent90, this.curCp.ChanPinName);
+            str = str.Replace(Properties_Resources.SubjectTag, this.curCp.ChanPinName);
 
             return str;
         }
@@ -498,65 +498,65 @@ namespace SoHuHao {
             List<string> juzi = GetRndJuZi();
             if (juzi.Count > 0) {
                 int juziInd = 0;
-                while (str.Contains( EncodeUtf8( Properties_Resources.Website_TextContent91 ) )) {
+                while (str.Contains( EncodeUtf8( Properties_Resources.RndJuZiTag ) )) {
                     if (juziInd >= juzi.Count) {
                         juziInd = 0;
                     }
-                    str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.Website_TextContent91), EncodeUtf8(juzi[juziInd]), 1);
+                    str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.RndJuZiTag), EncodeUtf8(juzi[juziInd]), 1);
                     juziInd++;
                 }
             } else {
-                str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent91), "");
+                str = str.Replace(EncodeUtf8(Properties_Resources.RndJuZiTag), "");
             }
 
             //替换随机词语
             List<string> ciyu = GetRndCiYu();
             if (ciyu.Count > 0) {
                 int ciyuInd = 0;
-                while (str.Contains(EncodeUtf8(Properties_Resources.Website_TextContent95))) {
+                while (str.Contains(EncodeUtf8(Properties_Resources.RndCiYuTag))) {
                     if (ciyuInd >= ciyu.Count) {
                         ciyuInd = 0;
                     }
-                    str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.Website_TextContent95), EncodeUtf8(ciyu[ciyuInd]), 1);
+                    str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.RndCiYuTag), EncodeUtf8(ciyu[ciyuInd]), 1);
                     ciyuInd++;
                 }
             } else {
-                str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent95), "");
+                str = str.Replace(EncodeUtf8(Properties_Resources.RndCiYuTag), "");
             }
 
             //乱字符
-            while (str.Contains(EncodeUtf8(Properties_Resources.Website_TextContent99))) {
-                str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.Website_TextContent99), TextHelper.GetARandWord(), 1);
+            while (str.Contains(EncodeUtf8(Properties_Resources.RndLetterTag))) {
+                str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.RndLetterTag), TextHelper.GetARandWord(), 1);
             }
 
             //乱数字
-            while (str.Contains(EncodeUtf8(Properties_Resources.Website_TextContent101))) {
-                str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.Website_TextContent101), TextHelper.GetARandNum(), 1);
+            while (str.Contains(EncodeUtf8(Properties_Resources.RndNumberTag))) {
+                str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.RndNumberTag), TextHelper.GetARandNum(), 1);
             }
 
             //乱标点字符
-            while (str.Contains(EncodeUtf8(Properties_Resources.Website_TextContent103))) {
-                str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.Website_TextContent103), TextHelper.GetATeShuWord(), 1);
+            while (str.Contains(EncodeUtf8(Properties_Resources.SpecialCharTag))) {
+                str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.SpecialCharTag), TextHelper.GetATeShuWord(), 1);
             }
 
             //替换图片
             List<string> imgs = GetRndImgs();
             if (imgs.Count > 0) {
                 int imgInd = 0;
-                while (str.Contains(EncodeUtf8(Properties_Resources.Website_TextContent105))) {
+                while (str.Contains(EncodeUtf8(Properties_Resources.ImageTag))) {
                     if (imgInd >= imgs.Count) {
                         imgInd = 0;
                     }
 
                     string imgUrl = GetFullImgUrl(imgs[imgInd]);
 
-                    string imgRnd = Properties_Resources.Website_TextContent107 + imgUrl + Properties_Resources.Website_TextContent108;
+                    string imgRnd = Properties_Resources.ImgTagStart + imgUrl + Properties_Resources.ImgTagEnd;
 
-                    str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.Website_TextContent105), EncodeUtf8(imgRnd), 1);
+                    str = TextHelper.Replace(str, EncodeUtf8(Properties_Resources.ImageTag), EncodeUtf8(imgRnd), 1);
                     imgInd++;
                 }
             } else {
-                str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent105), "");
+                str = str.Replace(EncodeUtf8(Properties_Resources.ImageTag), "");
             }
 
             // 内容替换
@@ -564,12 +564,12 @@ namespace SoHuHao {
                 str = str.Replace(EncodeUtf8(wenzi.OldWenZi), EncodeUtf8(wenzi.NewWenZi));
             }
 
-            str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent110), EncodeUtf8(this.curBt.BiaoTiName));
-            str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent111), EncodeUtf8(this.curBt.Param1));
-            str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent112), EncodeUtf8(this.curBt.Param2));
-            str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent113), EncodeUtf8(this.curBt.Param3));
+            str = str.Replace(EncodeUtf8(Properties_Resources.TitleTag), EncodeUtf8(this.curBt.BiaoTiName));
+            str = str.Replace(EncodeUtf8(Properties_Resources.Keyword1Tag), EncodeUtf8(this.curBt.Param1));
+            str = str.Replace(EncodeUtf8(Properties_Resources.Keyword2Tag), EncodeUtf8(this.curBt.Param2));
+            str = str.Replace(EncodeUtf8(Properties_Resources.Keyword3Tag), EncodeUtf8(this.curBt.Param3));
 
-            str = str.Replace(EncodeUtf8(Properties_Resources.Website_TextContent114), EncodeUtf8(this.curCp.ChanPinName));
+            str = str.Replace(EncodeUtf8(Properties_Resources.SubjectTag), EncodeUtf8(this.curCp.ChanPinName));
 
             return str;
         }
@@ -581,7 +581,7 @@ namespace SoHuHao {
             while (true) {
                 this.mCookie = this.Login(ShopState.SiteName, ShopState.Password, out str);
 
-                if (str == Properties_Resources.Website_TextContent115) {
+                if (str == Properties_Resources.TryLaterText) {
                     System.Threading.Thread.Sleep(600000);
                     continue;
                 } else {
@@ -680,7 +680,7 @@ namespace SoHuHao {
         }
         public string ChContent {
             get {
-                return TextHelper.ClearHTML(TiHuan(this.curNr.Content)).Replace( Properties_Resources.Website_TextContent116, Properties_Resources.Website_TextContent117 ).Replace( Properties_Resources.Website_TextContent118, Properties_Resources.Website_TextContent119 ).Replace( Properties_Resources.Website_TextContent120, Properties_Resources.Website_TextContent121 ).Replace( Properties_Resources.Website_TextContent122, Properties_Resources.Website_TextContent123 );
+                return TextHelper.ClearHTML(TiHuan(this.curNr.Content)).Replace( Properties_Resources.NbspEntity, Properties_Resources.Space ).Replace( Properties_Resources.CarriageReturn, Properties_Resources.Empty ).Replace( Properties_Resources.LineFeed, Properties_Resources.Empty ).Replace( Properties_Resources.Tab, Properties_Resources.Empty );
             }
         }
         public string UtfChContent {
@@ -1201,7 +1201,7 @@ namespace SoHuHao {
 
         // 触发一个事件
         public void OutLogStr(string logTitle, string logContent) {
-            Log li = new Log(Properties_Resources.Website_TextContent126, logTitle, logContent, "", System.DateTime.Now );
+            Log li = new Log(Properties_Resources.StatusLogId, logTitle, logContent, "", System.DateTime.Now );
             this.OnLog(li);
         }
 
