@@ -83,7 +83,7 @@ namespace Tests
             string url = One("SELECT imgUrl FROM tupian WHERE chanPinId=@0", id);
             Assert.Contains(Kit.SiteList("/uploads"), u => (string)u["url"] == url && ((string)u["name"]).EndsWith(Path.GetFileName(pic)));
             // A video job keeps the address its video was uploaded to.
-            Video video = new Video("1", "", "", id) { Site = frm.SshSite, ImgFile = pic, VideoFile = pic, OutPutText = s => { } };
+            Video video = new Video("1", "", "", id) { Site = frm.ShhSite, ImgFile = pic, VideoFile = pic, OutPutText = s => { } };
             video.UpdateFiles();
             Assert.Contains(Kit.SiteList("/uploads"), u => (string)u["url"] == video.VideoUrl);
             File.Delete(pic);

@@ -34,10 +34,10 @@ namespace Tests
 
         static void Wait(FormMain frm)
         {
-            for (int i = 0; i < 50 && frm.SshSite.SendTd.IsAlive; i++) { Kit.Pump(100); }
-            bool alive = frm.SshSite.SendTd.IsAlive;
+            for (int i = 0; i < 50 && frm.ShhSite.SendTd.IsAlive; i++) { Kit.Pump(100); }
+            bool alive = frm.ShhSite.SendTd.IsAlive;
             ShopState.IsLoaded = false; // a run left going ends at its next round
-            while (frm.SshSite.SendTd.IsAlive) { Kit.Pump(100); }
+            while (frm.ShhSite.SendTd.IsAlive) { Kit.Pump(100); }
             Kit.Pump();
             Assert.False(alive);
             Assert.True(Kit.Field<ToolStripButton>(frm, "btnStartSend").Enabled);

@@ -11,6 +11,4 @@ namespace ComboItems
             return Text;
         }
     }
-
-    public class ComboOption : ComboItem { }
 }

@@ -162,7 +162,7 @@ namespace SoHuHao
             string str = sc.Post(ShhSite.b2bUrl + "/pposition_json.html", "",
                     ShhSite.b2bUrl + "/supplyself/add.html?&info_id=266&PostSource=pc&VarKeyWordName=" + ShhSite.UserId + "&_=" + TextHelper.GetTimeNumStr(), "&jsoncallback=jQuery112406360364382414904_", ShhSite.Cookie);
             cbAttr.Items.Clear();
-            cbAttr.Items.Add(new ComboItems.ComboOption() { Text = "请选择产品属性", Value = "0" });
+            cbAttr.Items.Add(new ComboItems.ComboItem() { Text = "请选择产品属性", Value = "0" });
             int iSelectIndex = 0;
             if (str != "")
             {
@@ -175,7 +175,7 @@ namespace SoHuHao
                     string pos_value = item["pos_value"].ToString();
                     // Items.Add returns the new item's index. If several entries match AttrIds,
                     // the last one wins.
-                    int iIndex = cbAttr.Items.Add(new ComboItems.ComboOption { Text = pos_name, Value = pos_value });
+                    int iIndex = cbAttr.Items.Add(new ComboItems.ComboItem { Text = pos_name, Value = pos_value });
                     if (pos_value == AttrIds)
                     {
                         iSelectIndex = iIndex;
@@ -199,7 +199,7 @@ namespace SoHuHao
                     
             Int32 iSel = 0;
             cbUserColumn.Items.Clear();
-            cbUserColumn.Items.Add(new ComboItems.ComboOption() { Text = "通栏分类", Value = "0" });
+            cbUserColumn.Items.Add(new ComboItems.ComboItem() { Text = "通栏分类", Value = "0" });
             if (str != "")
             {
                 JObject jb = (JObject)JsonConvert.DeserializeObject(str);
@@ -209,7 +209,7 @@ namespace SoHuHao
                     JObject item = (JObject)ob;
                     string column_name = item["column_name"].ToString();
                     string column_id = item["column_id"].ToString();
-                    int iIndex = cbUserColumn.Items.Add(new ComboItems.ComboOption { Text = column_name, Value = column_id });
+                    int iIndex = cbUserColumn.Items.Add(new ComboItems.ComboItem { Text = column_name, Value = column_id });
                     if (column_id == UserColumnId)
                     {
                         iSel = iIndex;
@@ -603,8 +603,8 @@ namespace SoHuHao
             da.BuilderEdit("Select * from tl_chanpin where 通栏产品ID=" + ChanPinId);
             da.dr["tl_title"] = tbChanPin.Text;
             // If nothing was chosen in either list, the placeholder value "0" is what gets stored.
-            da.dr["attr_id"] = ((ComboItems.ComboOption)cbAttr.SelectedItem).Value;
-            da.dr["tl_typeid"] = ((ComboItems.ComboOption)cbUserColumn.SelectedItem).Value;
+            da.dr["attr_id"] = ((ComboItems.ComboItem)cbAttr.SelectedItem).Value;
+            da.dr["tl_typeid"] = ((ComboItems.ComboItem)cbUserColumn.SelectedItem).Value;
             da.dr["tl_title"] = tbChanPin.Text;
 
             da.BuilderEditClose();

@@ -31,7 +31,7 @@ namespace SoHuHao
         List<ChanPin> ChanPinList;
 
         // 搜狐号发布器
-        public PostPublisher SshSite { get; set; }
+        public PostPublisher ShhSite { get; set; }
 
         // 静态变量
         static object ListLock = new object();
@@ -132,13 +132,13 @@ namespace SoHuHao
         {
             // This method starts a new thread only when none exists or the last one has ended, so
             // pressing start twice never runs two Run loops side by side.
-            if (SshSite.SendTd == null || SshSite.SendTd.IsAlive == false)
+            if (ShhSite.SendTd == null || ShhSite.SendTd.IsAlive == false)
             {
-                SshSite.SendTd = new Thread(new ThreadStart(SshSite.Run));
+                ShhSite.SendTd = new Thread(new ThreadStart(ShhSite.Run));
                 // Background, so the send thread does not keep the process alive once the main
                 // form has closed.
-                SshSite.SendTd.IsBackground = true;
-                SshSite.SendTd.Start();
+                ShhSite.SendTd.IsBackground = true;
+                ShhSite.SendTd.Start();
             }
         }
         #endregion
@@ -307,12 +307,12 @@ namespace SoHuHao
         // 创建搜狐号发布器
         public void CreateShh()
         {
-            SshSite = new PostPublisher();
+            ShhSite = new PostPublisher();
             // The publisher reports back only through these three delegates: writing a log,
             // switching the send buttons, and fetching the next product.
-            SshSite.OutLog = new InvokDelegate.OutLogHandler(OutLog);
-            SshSite.SendSwitch = new InvokDelegate.SwitchHandler(SendSwitch);
-            SshSite.GetChanPin = new InvokDelegate.GetChanPinHandler(GetNoSendChanPin);
+            ShhSite.OutLog = new InvokDelegate.OutLogHandler(OutLog);
+            ShhSite.SendSwitch = new InvokDelegate.SwitchHandler(SendSwitch);
+            ShhSite.GetChanPin = new InvokDelegate.GetChanPinHandler(GetNoSendChanPin);
 
         }
 
@@ -760,11 +760,11 @@ namespace SoHuHao
             string chanPinId = da.GetRow("SELECT Id FROM ChanPin ORDER BY Id DESC LIMIT 1")["Id"].ToString();
 
             //登陆
-            if (SshSite.Cookie == null) { SshSite.Login(); }
+            if (ShhSite.Cookie == null) { ShhSite.Login(); }
 
             FormChanPin frm = new FormChanPin();
-            frm.Cookie = SshSite.Cookie;
-            frm.ShhSite = SshSite;
+            frm.Cookie = ShhSite.Cookie;
+            frm.ShhSite = ShhSite;
             frm.ChanPinId = chanPinId;
             if (frm.ShowDialog() != DialogResult.OK)
             {
@@ -800,11 +800,11 @@ namespace SoHuHao
             ChanPin pro = (ChanPin)olvChanPin.SelectedObject;
 
             //登陆
-            if (SshSite.Cookie == null) { SshSite.Login(); }
+            if (ShhSite.Cookie == null) { ShhSite.Login(); }
 
             FormChanPin frm = new FormChanPin();
-            frm.Cookie = SshSite.Cookie;
-            frm.ShhSite = SshSite;
+            frm.Cookie = ShhSite.Cookie;
+            frm.ShhSite = ShhSite;
             frm.Text = "产品修改";
             frm.ChanPinId = pro.Id;
             frm.AttrIds = pro.AttrIds;
