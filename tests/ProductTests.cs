@@ -55,14 +55,14 @@ namespace Tests
                 Assert.Equal(new[] { "产品名称不能为空", "请添加标题", "请添加内容" }, said);
                 Assert.Equal(DialogResult.None, cp.DialogResult);
                 // 新增内容: 取消 saves nothing, 确定 saves the text.
-                Inner(() => { Click(cp, "mn_newbiaoti_Click"); Click(cp, "mn_newbiaoti_Click"); }, n =>
+                Inner(() => { Click(cp, "AddNeiRong"); Click(cp, "AddNeiRong"); }, n =>
                 {
                     ((FormNeiRongAdd)n).heContent.Text = "内容零";
                     Kit.Field<ToolStripButton>(n, "tsbtnCancel").PerformClick();
                 }, n =>
                 {
                     ((FormNeiRongAdd)n).heContent.Text = "内容一";
-                    Click(n, "toolStripButton1_Click");
+                    Click(n, "tsbtnOk_Click");
                 });
                 Assert.Equal("内容一", Row(List(cp, "olv_content"), 0)[1]);
                 Inner(() => Click(cp, "toolStrip1_new_pics_Click"), t =>
@@ -130,7 +130,7 @@ namespace Tests
                     FormNeiRongAdd e = (FormNeiRongAdd)n;
                     loaded = e.heContent.Text;
                     e.heContent.Text = "内容三";
-                    Click(e, "toolStripButton1_Click");
+                    Click(e, "tsbtnOk_Click");
                 });
                 Assert.Equal("<a href=\"http://x\">链接</a>内容一", loaded);
                 Assert.Equal("内容三", Row(texts, 0)[1]);
@@ -146,11 +146,11 @@ namespace Tests
                 ListView titles = List(cp, "olv");
                 titles.SelectedIndices.Add(0);
                 titles.SelectedIndices.Add(2);
-                Inner(() => Click(cp, "toolStripButton_preview_Click"), Kit.Answer(DialogResult.No));
+                Inner(() => Click(cp, "toolStripButton_delete_selected_Click"), Kit.Answer(DialogResult.No));
                 Assert.Equal(3, titles.Items.Count);
                 titles.SelectedIndices.Add(0);
                 titles.SelectedIndices.Add(2);
-                Inner(() => Click(cp, "toolStripButton_preview_Click"));
+                Inner(() => Click(cp, "toolStripButton_delete_selected_Click"));
                 Assert.Equal("标题二", Row(titles, 0)[0]);
                 // 产品图片: the picture deleted, the count follows.
                 Inner(() => Click(cp, "toolStrip1_new_pics_Click"), t =>
@@ -182,7 +182,7 @@ namespace Tests
             // 全部删除 of titles and of texts, then 取消: the name stays, the row's counts follow.
             Kit.Modal(() => Click(frm, "button6_Click"), f =>
             {
-                Inner(() => { Click(f, "toolStripButton_delete_biaoti_Click"); Click(f, "Mn_AddContnet"); });
+                Inner(() => { Click(f, "toolStripButton_delete_biaoti_Click"); Click(f, "DeleteAllNeiRong"); });
                 Assert.Equal(0, List(f, "olv").Items.Count + List(f, "olv_content").Items.Count);
                 ((FormChanPin)f).tbChanPin.Text = "产品C";
                 Kit.Field<ToolStripButton>(f, "toolStripButton_del_biaoti").PerformClick();

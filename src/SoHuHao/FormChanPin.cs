@@ -116,7 +116,7 @@ namespace SoHuHao
         /// batch jobs as their save callback, so saves started from a job take the same lock as
         /// saves started here.
         /// </summary>
-        static object obj = new object();
+        static object saveLock = new object();
         public CookieContainer Cookie;
 
         public string UserColumnId
@@ -231,16 +231,13 @@ namespace SoHuHao
             // Rows whose 状态 is 1 are left out of both the list and the status counts.
             dt = da.GetTable("select * from 通栏产品链接表 where 通栏产品ID=" + ChanPinId + "  and (isnull(状态) or 状态<>1) ");
             lsBt = new List<BiaoTi>();
-            Int32 iSend = 0,
-                iPause = 0;
-            Dictionary<string, List<BiaoTi>> lsDic = new Dictionary<string, List<BiaoTi>>();
+            Int32 iSend = 0;
             foreach (DataRow drBiaoti in dt.Rows)
             {
                 // A NULL state, which the query lets through, counts as not sent.
                 SendState state = drBiaoti["状态"] is DBNull ? SendState.NoSend : (SendState)drBiaoti["状态"];
-                string sBTNr = drBiaoti["标题内容"].ToString();
                 BiaoTi bt = new BiaoTi(drBiaoti["Id"].ToString(),
-                       drBiaoti["标题"].ToString(), sBTNr, drBiaoti["作者"].ToString(),
+                       drBiaoti["标题"].ToString(), drBiaoti["标题内容"].ToString(), drBiaoti["作者"].ToString(),
                        drBiaoti["文章链接"].ToString(), drBiaoti["文章网站"].ToString(), state);
                 // This link is what lets the deletion handler mark rows in dt directly.
                 bt.Row = drBiaoti;
@@ -267,7 +264,7 @@ namespace SoHuHao
 
         public void SaveBiaoTiToData()
         {
-            lock (obj)
+            lock (saveLock)
             {
                 DataAccess da = new DataAccess();
                 OleDbCommand command = null;
@@ -281,13 +278,13 @@ namespace SoHuHao
                     // primary key.
                     command = new OleDbCommand("select * from 通栏产品链接表 where 通栏产品链接ID=0", da.cn);
                     adapter = new OleDbDataAdapter(command);
-                    OleDbCommandBuilder _mydbcmdb = new OleDbCommandBuilder(adapter);
+                    OleDbCommandBuilder commandBuilder = new OleDbCommandBuilder(adapter);
                     // With OverwriteChanges, the generated UPDATE and DELETE match on the key
                     // alone, so the last writer wins.
-                    _mydbcmdb.ConflictOption = ConflictOption.OverwriteChanges;
+                    commandBuilder.ConflictOption = ConflictOption.OverwriteChanges;
                     // With SetAllValues false, UPDATE sets only the columns that changed in each
                     // row.
-                    _mydbcmdb.SetAllValues = false;
+                    commandBuilder.SetAllValues = false;
                     adapter.Update(dt);
                     if (dt.HasErrors)
                     {
@@ -321,7 +318,7 @@ namespace SoHuHao
 
         public void SaveNeiRongToData()
         {
-            lock (obj)
+            lock (saveLock)
             {
                 DataAccess da = new DataAccess();
                 OleDbCommand command = null;
@@ -331,9 +328,9 @@ namespace SoHuHao
                     da.Open();
                     command = new OleDbCommand("select * from chanpin_neirong", da.cn);
                     adapter = new OleDbDataAdapter(command);
-                    OleDbCommandBuilder _mydbcmdb = new OleDbCommandBuilder(adapter);
-                    _mydbcmdb.ConflictOption = ConflictOption.OverwriteChanges;
-                    _mydbcmdb.SetAllValues = false;
+                    OleDbCommandBuilder commandBuilder = new OleDbCommandBuilder(adapter);
+                    commandBuilder.ConflictOption = ConflictOption.OverwriteChanges;
+                    commandBuilder.SetAllValues = false;
                     adapter.Update(dt_nr);
                     if (dt_nr.HasErrors)
                     {
@@ -476,13 +473,13 @@ namespace SoHuHao
             #region 
             if (MessageBoxHelper.ConfirmYesNo("确定作者加1？") == DialogResult.Yes)
             {
-                lock (obj)
+                lock (saveLock)
                 {
-                    DataAccess dt = new DataAccess();
+                    DataAccess da = new DataAccess();
                     // This touches every link row of the product, including those hidden by the
                     // state filter. A row whose 作者 is NULL stays NULL, because NULL + 1 is NULL in
                     // SQL.
-                    dt.RunSql("update 通栏产品链接表  set 作者=作者+1 where 1=1 and 通栏产品ID=" + ChanPinId);
+                    da.RunSql("update 通栏产品链接表  set 作者=作者+1 where 1=1 and 通栏产品ID=" + ChanPinId);
                 }
                 ReLoadBiaoTi();
             }
@@ -491,10 +488,10 @@ namespace SoHuHao
 
         private void mn_contentpaste_Click(object sender, EventArgs e)
         {
-            mn_newbiaoti_Click(null, null);
+            AddNeiRong(null, null);
         }
 
-        private void mn_newbiaoti_Click(object sender, EventArgs e)
+        private void AddNeiRong(object sender, EventArgs e)
         {
             DataAccess da = new DataAccess();
             FormNeiRongAdd fnradd = new FormNeiRongAdd();
@@ -515,14 +512,14 @@ namespace SoHuHao
 
         private void mn_copy_title_Click(object sender, EventArgs e)
         {
-            toolStripButton_preview_Click(null, null);
+            toolStripButton_delete_selected_Click(null, null);
         }
 
         /// <summary>
-        /// Despite the name, this deletes every content row of the product. The toolbar and context
-        /// menu items labelled 全部删除 both call it.
+        /// Deletes every content row of the product. The toolbar and context menu items labelled
+        /// 全部删除 both call it.
         /// </summary>
-        private void Mn_AddContnet(Object sender, EventArgs e)
+        private void DeleteAllNeiRong(Object sender, EventArgs e)
         {
             if (MessageBoxHelper.ConfirmYesNo("确认全部删除？") == DialogResult.Yes)
             {
@@ -534,7 +531,7 @@ namespace SoHuHao
 
         private void mn_nextmap_Click(object sender, EventArgs e)
         {
-            Mn_AddContnet(null, null);
+            DeleteAllNeiRong(null, null);
         }
 
         /// <summary>
@@ -542,10 +539,10 @@ namespace SoHuHao
         /// </summary>
         private void mn_delete_title_Click(object sender, EventArgs e)
         {
-            toolStrip1_new_content_Click(null, null);
+            toolStripButton_import_biaoti_Click(null, null);
         }
 
-        private void FormContent_Load(object sender, EventArgs e)
+        private void FormChanPin_Load(object sender, EventArgs e)
         {
             #region 
             // The product name is loaded here only when the caller has set Text to "产品修改"
@@ -652,7 +649,7 @@ namespace SoHuHao
             #endregion
         }
 
-        private void toolStrip1_new_content_Click(object sender, EventArgs e)
+        private void toolStripButton_import_biaoti_Click(object sender, EventArgs e)
         {
             #region 
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
@@ -684,7 +681,7 @@ namespace SoHuHao
             #region 
             if (MessageBoxHelper.ConfirmYesNo("确定剔除？") == DialogResult.Yes)
             {
-                lock (obj)
+                lock (saveLock)
                 {
                     DataAccess da = new DataAccess();
                     // This clears the product's rows in t_url_repair, not the title rows. The
@@ -696,7 +693,7 @@ namespace SoHuHao
             #endregion
         }
 
-        private void toolStripButton_preview_Click(object sender, EventArgs e)
+        private void toolStripButton_delete_selected_Click(object sender, EventArgs e)
         {
             #region 
             if (olv.SelectedIndices.Count == 0)
@@ -757,7 +754,7 @@ namespace SoHuHao
             #region 
             if (MessageBoxHelper.ConfirmYesNo("确定剔除？") == DialogResult.Yes)
             {
-                lock (obj)
+                lock (saveLock)
                 {
                     DataAccess da = new DataAccess();
                     // This deletes straight in the database, bypassing dt, so the reload that
@@ -1207,7 +1204,7 @@ namespace SoHuHao
             this.toolStripButton1.Text = "新增内容";
             this.toolStripButton1.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
             this.toolStripButton1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton1.Click += new System.EventHandler(this.mn_newbiaoti_Click);
+            this.toolStripButton1.Click += new System.EventHandler(this.AddNeiRong);
             // 
             // toolStripSeparator12
             // 
@@ -1252,7 +1249,7 @@ namespace SoHuHao
             this.toolStripButton4.Size = new System.Drawing.Size(98, 45);
             this.toolStripButton4.Text = "全部删除";
             this.toolStripButton4.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton4.Click += new System.EventHandler(this.Mn_AddContnet);
+            this.toolStripButton4.Click += new System.EventHandler(this.DeleteAllNeiRong);
             // 
             // toolStripSeparator15
             // 
@@ -1553,7 +1550,7 @@ namespace SoHuHao
             this.toolStripButton6.Size = new System.Drawing.Size(60, 45);
             this.toolStripButton6.Text = "导入标题";
             this.toolStripButton6.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton6.Click += new System.EventHandler(this.toolStrip1_new_content_Click);
+            this.toolStripButton6.Click += new System.EventHandler(this.toolStripButton_import_biaoti_Click);
             // 
             // toolStripButton7
             // 
@@ -1563,7 +1560,7 @@ namespace SoHuHao
             this.toolStripButton7.Size = new System.Drawing.Size(60, 45);
             this.toolStripButton7.Text = "删除选中";
             this.toolStripButton7.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton7.Click += new System.EventHandler(this.toolStripButton_preview_Click);
+            this.toolStripButton7.Click += new System.EventHandler(this.toolStripButton_delete_selected_Click);
             // 
             // toolStripButton8
             // 
@@ -1775,7 +1772,7 @@ namespace SoHuHao
             this.Name = "FormChanPin";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "产品信息";
-            this.Load += new System.EventHandler(this.FormContent_Load);
+            this.Load += new System.EventHandler(this.FormChanPin_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();

@@ -176,7 +176,7 @@ namespace SoHuHao
             this.tsmiShaDu.Name = "tsmiShaDu";
             this.tsmiShaDu.Size = new System.Drawing.Size(166, 22);
             this.tsmiShaDu.Text = "杀毒";
-            this.tsmiShaDu.Click += new System.EventHandler(this.toolStripButton33_Click);
+            this.tsmiShaDu.Click += new System.EventHandler(this.tsbtnShaDu_Click);
             // 
             // toolStripSeparator7
             // 
@@ -200,7 +200,7 @@ namespace SoHuHao
             this.tsmiLieBiao.Name = "tsmiLieBiao";
             this.tsmiLieBiao.Size = new System.Drawing.Size(166, 22);
             this.tsmiLieBiao.Text = "列表";
-            this.tsmiLieBiao.Click += new System.EventHandler(this.toolStripButton7_Click);
+            this.tsmiLieBiao.Click += new System.EventHandler(this.tsbtnLieBiao_Click);
             // 
             // toolStripSeparator9
             // 
@@ -212,7 +212,7 @@ namespace SoHuHao
             this.tsmiZhuangTai.Name = "tsmiZhuangTai";
             this.tsmiZhuangTai.Size = new System.Drawing.Size(166, 22);
             this.tsmiZhuangTai.Text = "状态";
-            this.tsmiZhuangTai.Click += new System.EventHandler(this.toolStripButton9_Click);
+            this.tsmiZhuangTai.Click += new System.EventHandler(this.tsbtnZhuangTai_Click);
             // 
             // toolStripSeparator10
             // 
@@ -226,7 +226,7 @@ namespace SoHuHao
             this.tsbtnOk.Name = "tsbtnOk";
             this.tsbtnOk.Size = new System.Drawing.Size(89, 36);
             this.tsbtnOk.Text = "确定";
-            this.tsbtnOk.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.tsbtnOk.Click += new System.EventHandler(this.tsbtnOk_Click);
             // 
             // tsbtnCancel
             // 

@@ -54,19 +54,19 @@ namespace SoHuHao
             SendKeys.Send("^V");
         }
 
-        private void toolStripButton33_Click(object sender, EventArgs e)
+        private void tsbtnShaDu_Click(object sender, EventArgs e)
         {
             Clipboard.SetText("[杀毒]");
             SendKeys.Send("^V");
         }
 
-        private void toolStripButton7_Click(object sender, EventArgs e)
+        private void tsbtnLieBiao_Click(object sender, EventArgs e)
         {
             Clipboard.SetText("[列表]");
             SendKeys.Send("^V");
         }
 
-        private void toolStripButton9_Click(object sender, EventArgs e)
+        private void tsbtnZhuangTai_Click(object sender, EventArgs e)
         {
             Clipboard.SetText("[状态]");
             SendKeys.Send("^V");
@@ -96,7 +96,7 @@ namespace SoHuHao
             SendKeys.Send("^V");
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void tsbtnOk_Click(object sender, EventArgs e)
         {
             // On a modal dialog this closes the form; the caller reads the public heContent
             // afterwards.
