@@ -19,8 +19,8 @@ namespace SoHuHao
 
 		private string htmlCont = "";
 		
-		private string dbPath = "";
-		private string seplitString = "";
+		private string exportPath = "";
+		private string separator = "";
 		
 		public FormRndJuZi()
 		{
@@ -206,7 +206,7 @@ namespace SoHuHao
 		
 		
 		public void ReLoadJuZi() {
-			List<NeiRong> customers = new List<NeiRong>();
+			List<NeiRong> juZiList = new List<NeiRong>();
 			
 			DataAccess da=new DataAccess();
 			
@@ -222,7 +222,7 @@ namespace SoHuHao
 				// Only the list shows the 50-character cut; the database keeps the full text.
 				str=TextHelper.CutLen(str,50);
 				
-				customers.Add(new NeiRong(id,str,""));
+				juZiList.Add(new NeiRong(id,str,""));
 				
 				
 			}
@@ -232,9 +232,9 @@ namespace SoHuHao
 			colRndJuZiContent.ImageGetter =  delegate(Object x) {return 0; };
 
 			
-			lstLibMng.SetObjects(customers);
+			lstLibMng.SetObjects(juZiList);
 			
-			statusBar.Text="共获取到 "  + customers.Count.ToString() + " 个句子。";
+			statusBar.Text="共获取到 "  + juZiList.Count.ToString() + " 个句子。";
 		}
 		
 		
@@ -334,7 +334,7 @@ namespace SoHuHao
 						
 						// ExportToFile takes its path and text from these fields, so both must be
 						// set before the progress window starts the job.
-						dbPath=saveFileDialog1.FileName;
+						exportPath=saveFileDialog1.FileName;
 						
 						htmlCont="";
 						
@@ -389,7 +389,7 @@ namespace SoHuHao
 			
 			// Import reads the file with the same Encoding.Default, so a file round-trips on a
 			// machine with the same code page.
-			System.IO.File.WriteAllText(dbPath,htmlCont,System.Text.Encoding.Default);
+			System.IO.File.WriteAllText(exportPath,htmlCont,System.Text.Encoding.Default);
 
 			OnOutStr("完成！");
 			
@@ -401,7 +401,7 @@ namespace SoHuHao
 				
 			DataAccess da=new DataAccess();
 			
-			string[] strs=TextHelper.Split(htmlCont,seplitString );
+			string[] strs=TextHelper.Split(htmlCont,separator );
 			
 			OnOutStr("共获取到 " + strs.Length.ToString() + " 个句子\n");
 			
@@ -467,7 +467,7 @@ namespace SoHuHao
 					
 					
 					// The separator is trimmed here, the same as on export.
-					seplitString = frm.ContentTextBox.Text.Trim();
+					separator = frm.ContentTextBox.Text.Trim();
 					
 					using(FormProcess frm2=new FormProcess()) {
 						  this.OutStr=new InvokDelegate.StringHandler(frm2.SetText);

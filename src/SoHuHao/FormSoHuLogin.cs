@@ -70,8 +70,7 @@ namespace SoHuHao
                     JavascriptResponse response = task.Result;
                     if (response.Success && (response.Result != null))
                     {
-                        object result = response.Result;
-                        string str = result.ToString();
+                        string str = response.Result.ToString();
                         if (str != "")
                         {
                             this.UserName = str;
@@ -135,8 +134,7 @@ namespace SoHuHao
                 JavascriptResponse response = task.Result;
                 if (response.Success && (response.Result != null))
                 {
-                    object result = response.Result;
-                    if (result.ToString() ==
+                    if (response.Result.ToString() ==
                         StringResources.Strings.GetString(13478))
                         this.statusTimer.Enabled = false;
                 }

@@ -101,7 +101,7 @@ namespace SoHuHao
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     DataAccess dataAccess = new DataAccess();
-                    // Quotes are doubled only for the SQL text; the value stored at 111 is the
+                    // Quotes are doubled only for the SQL text; the value stored in CiYuName is the
                     // trimmed input without doubling.
                     string name = frm.tbCiYuName.Text.Trim().Replace("'", "''");
                     if (dataAccess.GetRsCount("select * from RndCiYu where CiYuName='" + name + "'") > 0)
@@ -138,8 +138,7 @@ namespace SoHuHao
             using (FormRndCiYuAdd frm = new FormRndCiYuAdd())
             {
                 frm.Text = "编辑词语";
-                string name = dataRow["CiYuName"].ToString();
-                frm.tbCiYuName.Text = name;
+                frm.tbCiYuName.Text = dataRow["CiYuName"].ToString();
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     string name1 = frm.tbCiYuName.Text.Trim().Replace("'", "''");
@@ -269,12 +268,12 @@ namespace SoHuHao
             finally
             {
                 OnOutStr("开始更新数据库...");
-                OleDbCommand commandPerson = new OleDbCommand("select * from RndCiYu where id=-1", dataAccess.cn);
-                OleDbDataAdapter monsterDataAdapter = new OleDbDataAdapter(commandPerson);
+                OleDbCommand command = new OleDbCommand("select * from RndCiYu where id=-1", dataAccess.cn);
+                OleDbDataAdapter adapter = new OleDbDataAdapter(command);
                 // The command builder creates the INSERT command that Update needs for the rows
                 // added above.
-                OleDbCommandBuilder commandBuilder = new OleDbCommandBuilder(monsterDataAdapter);
-                monsterDataAdapter.Update(dataTable);
+                OleDbCommandBuilder commandBuilder = new OleDbCommandBuilder(adapter);
+                adapter.Update(dataTable);
                 dataAccess.Close();
                 OnOutStr("更新结束！");
                 OnComplate();
@@ -364,10 +363,7 @@ namespace SoHuHao
             Daochu(null, null);
         }
 
-        /// <summary>
-        /// Runs on Form.Load to fill the list when the window opens.
-        /// </summary>
-        private void ReloadMemberGroup(object sender, EventArgs e)
+        private void VocabularyForm_Load(object sender, EventArgs e)
         {
             ReloadCiYu();
         }
@@ -376,7 +372,7 @@ namespace SoHuHao
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void HeloPage_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void olvCiYu_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             EditCiYu(null, null);
         }
@@ -666,7 +662,7 @@ namespace SoHuHao
             this.olvCiYu.UseCompatibleStateImageBehavior = false;
             this.olvCiYu.View = View.Details;
             this.olvCiYu.VirtualMode = true;
-            this.olvCiYu.MouseDoubleClick += new MouseEventHandler(this.HeloPage_MouseDoubleClick);
+            this.olvCiYu.MouseDoubleClick += new MouseEventHandler(this.olvCiYu_MouseDoubleClick);
             // 
             // colCiYuName
             // 
@@ -688,7 +684,7 @@ namespace SoHuHao
             this.Name = "VocabularyForm";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "词语库";
-            this.Load += new EventHandler(this.ReloadMemberGroup);
+            this.Load += new EventHandler(this.VocabularyForm_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);
