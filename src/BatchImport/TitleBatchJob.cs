@@ -82,14 +82,12 @@ namespace BatchImport
         //编排新的题目
         public void BuildCombinations()
         {
-            DataAccess da = new DataAccess();
             // New rows go into ResultTable, which the save callback writes.
-            DataTable curTable = resultTable;
             // OnStatus is called directly here and in the other run methods, so it must be set
             // before they run.
             OnStatus(StringResources.Strings.A4I8VJMpTw(1472));
             RaiseWait();
-            ArrayList tStrValueList1 = new ArrayList();
+            ArrayList seenTitles = new ArrayList();
             DateTime now = DateTime.Now;
 
             try
@@ -98,70 +96,70 @@ namespace BatchImport
                 // Otherwise every pair from the two lists is joined.
                 if (SecondaryNames.Count == 0)
                 {
-                    foreach (String Value1 in PrimaryNames)
+                    foreach (String primaryName in PrimaryNames)
                     {
-                        if (!tStrValueList1.Contains(Value1))
+                        if (!seenTitles.Contains(primaryName))
                         {
-                            tStrValueList1.Add(Value1);
-                            DataRow dr = curTable.NewRow();
-                            dr[StringResources.Strings.A4I8VJMpTw(1500)] = Value1;
+                            seenTitles.Add(primaryName);
+                            DataRow dr = resultTable.NewRow();
+                            dr[StringResources.Strings.A4I8VJMpTw(1500)] = primaryName;
                             dr[StringResources.Strings.A4I8VJMpTw(1514)] = false;
-                            curTable.Rows.Add(dr);
+                            resultTable.Rows.Add(dr);
                         }
                     }
                 }
                 else if (PrimaryNames.Count == 0)
                 {
-                    foreach (String Value2 in SecondaryNames)
+                    foreach (String secondaryName in SecondaryNames)
                     {
-                        if (!tStrValueList1.Contains(Value2))
+                        if (!seenTitles.Contains(secondaryName))
                         {
-                            tStrValueList1.Add(Value2);
-                            DataRow dr = curTable.NewRow();
-                            dr[StringResources.Strings.A4I8VJMpTw(1500)] = Value2;
+                            seenTitles.Add(secondaryName);
+                            DataRow dr = resultTable.NewRow();
+                            dr[StringResources.Strings.A4I8VJMpTw(1500)] = secondaryName;
                             dr[StringResources.Strings.A4I8VJMpTw(1514)] = false;
-                            curTable.Rows.Add(dr);
+                            resultTable.Rows.Add(dr);
                         }
                     }
                 }
                 else
                 {
 
-                    foreach (String Value1 in PrimaryNames)
+                    foreach (String primaryName in PrimaryNames)
                     {
 
-                        foreach (String Value2 in SecondaryNames)
+                        foreach (String secondaryName in SecondaryNames)
                         {
                             // A phrase is never paired with itself, so lists that share "a" never
                             // yield "a" joined to "a".
-                            if (Value1 == Value2)
+                            if (primaryName == secondaryName)
                             {
                                 continue;
                             }
 
                             // Both parts are stripped of two strings before joining. A part left
                             // empty after stripping drops the pair.
-                            String tHouTiStr = Value1.Replace(StringResources.Strings.A4I8VJMpTw(1530), "").Replace(StringResources.Strings.A4I8VJMpTw(1552), "");
-                            String tYouTiStr = Value2.Replace(StringResources.Strings.A4I8VJMpTw(1530), "").Replace(StringResources.Strings.A4I8VJMpTw(1552), "");
+                            String tHouTiStr = primaryName.Replace(StringResources.Strings.A4I8VJMpTw(1530), "").Replace(StringResources.Strings.A4I8VJMpTw(1552), "");
+                            String tYouTiStr = secondaryName.Replace(StringResources.Strings.A4I8VJMpTw(1530), "").Replace(StringResources.Strings.A4I8VJMpTw(1552), "");
                             if (tHouTiStr == "" || tYouTiStr == "")
                             {
                                 continue;
                             }
-                            // tStrValueList1 records each joined title, so a repeated pair is
+                            // seenTitles records each joined title, so a repeated pair is
                             // added once. For example, Primary {a, a} and Secondary {b} give one
                             // row.
-                            if (!tStrValueList1.Contains(tHouTiStr + StringResources.Strings.A4I8VJMpTw(1570) + tYouTiStr))
+                            if (!seenTitles.Contains(tHouTiStr + StringResources.Strings.A4I8VJMpTw(1570) + tYouTiStr))
                             {
-                                tStrValueList1.Add(tHouTiStr + StringResources.Strings.A4I8VJMpTw(1570) + tYouTiStr);
+                                seenTitles.Add(tHouTiStr + StringResources.Strings.A4I8VJMpTw(1570) + tYouTiStr);
 
-                                DataRow dr = curTable.NewRow();
+                                DataRow dr = resultTable.NewRow();
 
 
                                 dr["BiaoTiStr"] = tHouTiStr + StringResources.Strings.A4I8VJMpTw(1570) + tYouTiStr;
                                 // Only the paired branch stamps batchName on the row.
                                 dr[StringResources.Strings.A4I8VJMpTw(1600)] = batchName;
                                 dr[StringResources.Strings.A4I8VJMpTw(1514)] = false;
-                                curTable.Rows.Add(dr);
+                                resultTable.Rows.Add(dr);
                             }
 
                         }
@@ -181,8 +179,7 @@ namespace BatchImport
 
             }
             // Elapsed seconds go to the console only.
-            TimeSpan tts = DateTime.Now - now;
-            Console.WriteLine(tts.TotalSeconds.ToString());
+            Console.WriteLine((DateTime.Now - now).TotalSeconds.ToString());
         }
 
         /// <summary>
@@ -190,25 +187,24 @@ namespace BatchImport
         /// </summary>
         public void LoadFromFile()
         {
-            DataAccess da = new DataAccess();
             OnStatus(StringResources.Strings.A4I8VJMpTw(1472));
             RaiseWait();
             try
             {
                 // Encoding.Default is the system ANSI code page, so the file is read in that
                 // encoding. Blank and whitespace-only lines are skipped.
-                foreach (String tLineValue in File.ReadAllLines(FilePath, Encoding.Default))
+                foreach (String line in File.ReadAllLines(FilePath, Encoding.Default))
                 {
-                    if (tLineValue.Trim() != "")
+                    if (line.Trim() != "")
                     {
                         // resultTable must be set before this runs. The rows are added to it, then
                         // RaiseSave is raised.
                         DataRow dr = resultTable.NewRow();
-                        string tt = tLineValue.Trim();
+                        string title = line.Trim();
                         // A title is trimmed and then cut to 50 characters, so a 60-character line
                         // keeps characters 0 to 49.
-                        tt = (tt.Length > 50) ? tt.Substring(0, 50) : tt;
-                        dr["BiaoTiStr"] = tt;
+                        title = (title.Length > 50) ? title.Substring(0, 50) : title;
+                        dr["BiaoTiStr"] = title;
                         // Imported titles carry no parameters, so the three Param columns are
                         // empty strings.
                         dr["Param1"] = "";
@@ -240,15 +236,15 @@ namespace BatchImport
             try
             {
                 // sourceItems, template and resultTable must all be set. Each item yields one row.
-                foreach (SdItem tLineValue in sourceItems)
+                foreach (SdItem item in sourceItems)
                 {
                     DataRow dr = resultTable.NewRow();
                     // The three placeholders are filled from the item's parameters. String.Replace
                     // removes a placeholder when the parameter is null.
-                    dr["BiaoTiStr"] = template.Replace(StringResources.Strings.A4I8VJMpTw(1816), tLineValue.Param1).Replace(StringResources.Strings.A4I8VJMpTw(1830), tLineValue.Param2).Replace(StringResources.Strings.A4I8VJMpTw(1844), tLineValue.Param3);
-                    dr["Param1"] = tLineValue.Param1;
-                    dr["Param2"] = tLineValue.Param2;
-                    dr["Param3"] = tLineValue.Param3;
+                    dr["BiaoTiStr"] = template.Replace(StringResources.Strings.A4I8VJMpTw(1816), item.Param1).Replace(StringResources.Strings.A4I8VJMpTw(1830), item.Param2).Replace(StringResources.Strings.A4I8VJMpTw(1844), item.Param3);
+                    dr["Param1"] = item.Param1;
+                    dr["Param2"] = item.Param2;
+                    dr["Param3"] = item.Param3;
                     dr[StringResources.Strings.A4I8VJMpTw(1858)] = batchName;
                     dr["FromSource"] = 0;
                     resultTable.Rows.Add(dr);
@@ -269,34 +265,30 @@ namespace BatchImport
             RaiseWait();
             OnStatus(StringResources.Strings.A4I8VJMpTw(1880));
             DataAccess da = new DataAccess();
-            List<object[]> arrayList = new List<object[]>();
+            List<object[]> rowValues = new List<object[]>();
             // Row values are copied out before the rows are marked Deleted. ItemArray returns a
             // new array, so the copies survive the deletion.
             foreach (DataRow dr in resultTable.Rows)
             {
-                arrayList.Add(dr.ItemArray);
+                rowValues.Add(dr.ItemArray);
                 dr.Delete();
             }
 
             //清空表
             da.RunSql(StringResources.Strings.A4I8VJMpTw(1916));
-            // The shuffled rows go back into resultTable, so the save writes them.
-            DataTable dt = resultTable;
             try
             {
-            while (arrayList.Count > 0)
+            while (rowValues.Count > 0)
             {
                 // Each pass draws one remaining row at random, so every row is added exactly once.
-                int r = TextHelper.GetARandNum(arrayList.Count);
-                object[] tr = arrayList[r];
-                DataRow dr = dt.NewRow();
-                // ItemArray is assigned as a whole, so dt must have the same column layout as
-                // resultTable.
-                dr.ItemArray = tr;
-                dt.Rows.Add(dr);
+                int index = TextHelper.GetARandNum(rowValues.Count);
+                object[] values = rowValues[index];
+                DataRow dr = resultTable.NewRow();
+                dr.ItemArray = values;
+                resultTable.Rows.Add(dr);
                 // Remove matches arrays by reference, so only the drawn array goes, even if
                 // another row holds equal values.
-                arrayList.Remove(tr);
+                rowValues.Remove(values);
 
             }
                 
@@ -329,18 +321,18 @@ namespace BatchImport
         /// <summary>
         /// 设置标题框标题的回调
         /// </summary>
-        /// <param name="tNow"></param>
-        public void RaiseStatus(string tNow)
+        /// <param name="text"></param>
+        public void RaiseStatus(string text)
         {
             // Unset handlers are skipped without error.
             if (OnStatus != null)
-                OnStatus(tNow);
+                OnStatus(text);
         }
         //设置进度条
-        public void RaiseProgress(int min, int max, string tNow)
+        public void RaiseProgress(int value, int maxValue, string text)
         {
             if (OnProgress != null)
-                OnProgress(min, max, tNow);
+                OnProgress(value, maxValue, text);
         }
 
         public void RaiseCompleted()
