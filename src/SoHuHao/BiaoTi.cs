@@ -11,7 +11,7 @@ namespace SoHuHao
 	{
 		private string m_biaoTiName;
 		private SendState m_state;
-        private string m_chanPingId;
+        private string m_chanPinId;
         private string m_id;
         private DateTime m_sendDate;
         private DataRow m_row;
@@ -48,11 +48,11 @@ namespace SoHuHao
 		{
 			get
 			{
-				return m_chanPingId;
+				return m_chanPinId;
 			}
 			set
 			{
-				m_chanPingId = value;
+				m_chanPinId = value;
 			}
 
         }
@@ -163,12 +163,12 @@ namespace SoHuHao
 		/// <summary>
 		/// SendDate and Row are not set here, so they stay at default(DateTime) and null.
 		/// </summary>
-		public BiaoTi(string Id, string biaoTiName, string chanPinId,string param1,string param2,string param3, SendState state)
+		public BiaoTi(string id, string biaoTiName, string chanPinId,string param1,string param2,string param3, SendState state)
 		{
 		    m_state = state;
 		    m_biaoTiName = biaoTiName;
-			m_chanPingId=chanPinId;
-		m_id = Id;
+			m_chanPinId=chanPinId;
+		m_id = id;
 		m_param1=param1;
 		m_param2=param2;
 		m_param3=param3;		

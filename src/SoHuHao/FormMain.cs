@@ -445,12 +445,11 @@ namespace SoHuHao
             // idx is a row index in the list view, so it follows the view's current order, not
             // ChanPinList.
             OLVListItem lvi = (OLVListItem)olvChanPin.Items[idx];
-            ChanPin chp = (ChanPin)lvi.RowObject;
-            return chp;
+            return (ChanPin)lvi.RowObject;
         }
 
         // 设置发送状态
-        public void SetChanPinSate(ChanPin chanpin, SendState state)
+        public void SetChanPinState(ChanPin chanpin, SendState state)
         {
             // The in-memory state always changes. The database is updated only when the Id parses
             // as a long.
@@ -487,7 +486,7 @@ namespace SoHuHao
                         ChanPin chp = GetChanPinFromItem(i);
                         chp.ListItem = (OLVListItem)olvChanPin.Items[i];
                         if (chp.State == SendState.Sending) { return chp; }
-                        if (chp.State == SendState.IsSend) { Sendedidx = i; SetChanPinSate(chp, SendState.NoSend); }
+                        if (chp.State == SendState.IsSend) { Sendedidx = i; SetChanPinState(chp, SendState.NoSend); }
                     }
 
                     // 如果没已发送，那就是刚启动
@@ -498,18 +497,18 @@ namespace SoHuHao
                     else if (Sendedidx < Count - 1)
                     {
                         ChanPin chptmp = GetChanPinFromItem(Sendedidx);
-                        SetChanPinSate(chptmp, SendState.NoSend);
+                        SetChanPinState(chptmp, SendState.NoSend);
                         Sendidx = Sendedidx + 1;
                     }
                     else
                     {
                         ChanPin chptmp = GetChanPinFromItem(Count - 1);
-                        SetChanPinSate(chptmp, SendState.NoSend);
+                        SetChanPinState(chptmp, SendState.NoSend);
                         Sendidx = 0;
                     }
 
                     ChanPin chpres = GetChanPinFromItem(Sendidx);
-                    SetChanPinSate(chpres, SendState.Sending);
+                    SetChanPinState(chpres, SendState.Sending);
                     return chpres;
                 }
                 catch
@@ -855,8 +854,7 @@ namespace SoHuHao
                 int i = 0;
                 foreach (ChanPin chp in olvChanPin.SelectedObjects)
                 {
-                    string chanPinId = chp.Id;
-                    DelChanPin(chanPinId);
+                    DelChanPin(chp.Id);
                     ChanPinList.Remove(chp);
                     i++;
                     // The message loop runs every 300 deletions to keep the window responsive
@@ -901,7 +899,7 @@ namespace SoHuHao
                 }
                 catch (Exception er)
                 {
-                    MessageBoxHelper.ShowInfo("备份验证码异常：" + er.Message.ToString());
+                    MessageBoxHelper.ShowInfo("备份验证码异常：" + er.Message);
                 }
 
             }
@@ -923,7 +921,7 @@ namespace SoHuHao
                     }
                     catch (Exception er)
                     {
-                        MessageBoxHelper.ShowInfo("读取验证码异常：" + er.Message.ToString());
+                        MessageBoxHelper.ShowInfo("读取验证码异常：" + er.Message);
                     }
                 }
             }

@@ -36,7 +36,7 @@ namespace SoHuHao
 		
         private void InitializeComponent()
         {
-            ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(FormSys));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(FormSys));
             buttonCancel = new Button();
             buttonOk = new Button();
             labelLine = new Label();
@@ -213,7 +213,7 @@ namespace SoHuHao
             Controls.Add(buttonOk);
             Controls.Add(labelLine);
             Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            Icon = ((System.Drawing.Icon)(componentResourceManager.GetObject("icoskin.ico")));
+            Icon = ((System.Drawing.Icon)(resources.GetObject("icoskin.ico")));
             Margin = new Padding(2);
             Name = "FormSys";
             StartPosition = FormStartPosition.CenterParent;
@@ -230,11 +230,11 @@ namespace SoHuHao
         {
             // A Value outside the control's Minimum to Maximum range throws; this control keeps
             // the default range of 0 to 100.
-            numericUpDownUpdate.Value = (decimal)ShopState.IntervalTo;
-            numericUpDownUpdateT.Value = (decimal)ShopState.IntervalFrom;
+            numericUpDownUpdate.Value = ShopState.IntervalTo;
+            numericUpDownUpdateT.Value = ShopState.IntervalFrom;
             checkBoxPublish.Checked = ShopState.ShowNotify;
             // Minimum is 1, so a stored 0 throws.
-            numericUpDownMaxThread.Value = (decimal)ShopState.DailyLimit;
+            numericUpDownMaxThread.Value = ShopState.DailyLimit;
 			// Parsed as a date and time; only the time of day is shown.
 			dateTimePickerTime.Text=ShopState.PauseUntil;
             checkBoxTime.Checked = ShopState.TimedPause;

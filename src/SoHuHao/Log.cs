@@ -30,15 +30,11 @@ namespace SoHuHao
             set { this.websiteName = value; }
         }
 
-        /// <summary>
-        /// This field backs the property BiaoTiName; the spellings differ, so search for both when
-        /// renaming.
-        /// </summary>
-        private string bianTiName;
+        private string biaoTiName;
         public string BiaoTiName
         {
-            get { return this.bianTiName; }
-            set { this.bianTiName = value; }
+            get { return this.biaoTiName; }
+            set { this.biaoTiName = value; }
         }
 
         private string neiRongId;
@@ -76,7 +72,7 @@ namespace SoHuHao
         {
             this.id = id;
             this.logContent = logContent;
-            this.bianTiName = biaoTiName;
+            this.biaoTiName = biaoTiName;
             this.neiRongId = neiRongId;
             this.logDate = logDate;
             

@@ -134,28 +134,28 @@ namespace SoHuHao
         /// </summary>
         public void UpdateFiles()
         {
-            int iU = 0;
-            int iN = 0;
+            int skippedCount = 0;
+            int uploadedCount = 0;
             // The limit is in kilobytes: 1024 * 5000 = 5,120,000 bytes. Larger files are skipped
-            // and counted in iU.
-            int iMaxSize = 5000;
+            // and counted in skippedCount.
+            int maxSizeKb = 5000;
             OutPutText("正在上传图片……");
             foreach (string fileName in fileNames)
             {
                 FileInfo fi = new FileInfo(fileName);
-                if (fi.Length > 1024 * iMaxSize)
+                if (fi.Length > 1024 * maxSizeKb)
                 {
-                    iU += 1;
+                    skippedCount += 1;
                     continue;
                 }
 
-                string prevImg = site.UpdateImg(fileName, chanPinId);
+                string uploadedImgUrl = site.UpdateImg(fileName, chanPinId);
                 // An empty return means no address is recorded for that file.
-                if (prevImg != "")
+                if (uploadedImgUrl != "")
                 {
-                    TuPian.Add(prevImg, chanPinId);
+                    TuPian.Add(uploadedImgUrl, chanPinId);
                 }
-                iN += 1;
+                uploadedCount += 1;
             }
             // Fires even when every file was skipped or fileNames was empty.
             OnComplete();

@@ -136,21 +136,21 @@ namespace SoHuHao
         {
             OutPutText("正在视频文件……");
 
-            string prevImg = site.UpdateImg(imgFile, chanPinId);
-            string prevVideo = site.UpdateImg(videoFile, chanPinId);
+            string uploadedImgUrl = site.UpdateImg(imgFile, chanPinId);
+            string uploadedVideoUrl = site.UpdateImg(videoFile, chanPinId);
             // The video's returned address is kept on this record.
-            if (prevVideo != "")
+            if (uploadedVideoUrl != "")
             {
-                videoUrl = prevVideo;
+                videoUrl = uploadedVideoUrl;
             }
 
             // The picture's returned address is saved as a TuPian row for this product.
-            if (prevImg != "")
+            if (uploadedImgUrl != "")
             {
                 DataAccess dao = new DataAccess();
 
                 dao.Builder("TuPian");
-                dao.dr["imgUrl"] = prevImg;
+                dao.dr["imgUrl"] = uploadedImgUrl;
                 dao.dr["chanPinId"] = chanPinId;
                 dao.BuilderClose();
             }

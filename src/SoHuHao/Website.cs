@@ -98,8 +98,8 @@ namespace SoHuHao {
             DataAccess da = new DataAccess();
             DataTable dt = da.GetTable(Properties_Resources.RndCiYuSql);
             foreach (DataRow row in dt.Rows) {
-                string juzi = row["Content"].ToString();
-                rndCiYuList.Add(juzi);
+                string ciyu = row["Content"].ToString();
+                rndCiYuList.Add(ciyu);
             }
         }
 
@@ -123,13 +123,13 @@ namespace SoHuHao {
             DataAccess da = new DataAccess();
             DataTable dt = da.GetTable(string.Format(Properties_Resources.NeiRongSql, this.curCp.Id));
             foreach (DataRow row in dt.Rows) {
-                string juzi = row["Content"].ToString();
-                int bl = juzi.IndexOf(Properties_Resources.BodyStartTag);
-                int br = juzi.IndexOf(Properties_Resources.BodyEndTag);
+                string content = row["Content"].ToString();
+                int bl = content.IndexOf(Properties_Resources.BodyStartTag);
+                int br = content.IndexOf(Properties_Resources.BodyEndTag);
                 if (bl != -1 && br != -1) {
-                    juzi = juzi.Substring(bl + 6, br - bl - 6);
+                    content = content.Substring(bl + 6, br - bl - 6);
                 }
-                neiRongList.Add(new NeiRong(row["Id"].ToString(), juzi, row["LastTime"].ToString()));
+                neiRongList.Add(new NeiRong(row["Id"].ToString(), content, row["LastTime"].ToString()));
             }
         }
         // 随机获取描述内容
@@ -181,10 +181,10 @@ namespace SoHuHao {
         public void ThreadSleep() {
             System.Random ran = new System.Random(System.Environment.TickCount);
 
-            int subInd = System.Math.Max(ShopState.IntervalTo, ShopState.IntervalFrom);
+            int maxInd = System.Math.Max(ShopState.IntervalTo, ShopState.IntervalFrom);
             int minInd = System.Math.Min(ShopState.IntervalTo, ShopState.IntervalFrom);
 
-            Thread.Sleep(ran.Next(minInd, subInd) * 1000);
+            Thread.Sleep(ran.Next(minInd, maxInd) * 1000);
         }
 
         // 获取下一个标题 , 并设置为正在发送
@@ -327,8 +327,7 @@ namespace SoHuHao {
                     ThreadSleep();
                     continue;
                 }
-                NeiRong neiRong = neiRongList[0];
-                this.curNr = neiRong;
+                this.curNr = neiRongList[0];
                 ReLoadImgs();
                 ReLoadRndJuZi();
                 ReLoadCiYu();
@@ -1183,7 +1182,7 @@ namespace SoHuHao {
             set { this.getChanPin = value; }
         }
 
-        public ChanPin OnGetBiaoTi() {
+        public ChanPin OnGetChanPin() {
             return this.GetChanPin();
         }
 
