@@ -713,13 +713,13 @@ namespace SoHuHao {
             set { this.kw1Str = value; }
         }
         // utf-8编码
-        public string Utf8Keyword1 {
+        public string UtfKeyword1 {
             get { return EncodeUtf8(TiHuan(this.kw1Str)); }
         }
-        public string Gb2312Keyword1 {
+        public string GbKeyword1 {
             get { return EncodeGb2312(TiHuan(this.kw1Str)); }
         }
-        public string ReplacedKeyword1 {
+        public string ThKeyword1 {
             get { return TiHuan(this.kw1Str); }
         }
 
@@ -730,13 +730,13 @@ namespace SoHuHao {
             set { this.kw2Str = value; }
         }
         // utf-8编码
-        public string Utf8Keyword2 {
+        public string UtfKeyword2 {
             get { return EncodeUtf8(TiHuan(this.kw2Str)); }
         }
-        public string Gb2312Keyword2 {
+        public string GbKeyword2 {
             get { return EncodeGb2312(TiHuan(this.kw2Str)); }
         }
-        public string ReplacedKeyword2 {
+        public string ThKeyword2 {
             get { return TiHuan(this.kw2Str); }
         }
 
@@ -747,30 +747,30 @@ namespace SoHuHao {
             set { this.kw3Str = value; }
         }
         // utf-8编码
-        public string Utf8Keyword3 {
+        public string UtfKeyword3 {
             get { return EncodeUtf8(TiHuan(this.kw3Str)); }
         }
-        public string Gb2312Keyword3 {
+        public string GbKeyword3 {
             get { return EncodeGb2312(TiHuan(this.kw3Str)); }
         }
-        public string ReplacedKeyword3 {
+        public string ThKeyword3 {
             get { return TiHuan(this.kw3Str); }
         }
 
         private string youXiaoQi;
         // 有效期
-        public string ValidPeriod {
+        public string YouXiaoQi {
             get { return this.youXiaoQi; }
             set { this.youXiaoQi = value; }
         }
         // utf-8编码
-        public string Utf8ValidPeriod {
+        public string UtfYouXiaoQi {
             get { return EncodeUtf8(TiHuan(this.youXiaoQi)); }
         }
-        public string Gb2312ValidPeriod {
+        public string GbYouXiaoQi {
             get { return EncodeGb2312(TiHuan(this.youXiaoQi)); }
         }
-        public string ReplacedValidPeriod {
+        public string ThYouXiaoQi {
             get { return TiHuan(this.youXiaoQi); }
         }
 
@@ -810,7 +810,7 @@ namespace SoHuHao {
 
         private string danJia;
         // 单价
-        public string UnitPrice {
+        public string DanJia {
             get { return this.danJia; }
             set { this.danJia = value; }
         }
@@ -818,16 +818,16 @@ namespace SoHuHao {
         public string UtfDanJia {
             get { return EncodeUtf8(TiHuan(this.danJia)); }
         }
-        public string Gb2312UnitPrice {
+        public string GbDanJia {
             get { return EncodeGb2312(TiHuan(this.danJia)); }
         }
-        public string ReplacedUnitPrice {
+        public string ThDanJia {
             get { return TiHuan(this.danJia); }
         }
 
         private string faHuo;
         // 发货
-        public string Dispatch {
+        public string FaHuo {
             get { return this.faHuo; }
             set { this.faHuo = value; }
         }
@@ -835,16 +835,16 @@ namespace SoHuHao {
         public string UtfFaHuo {
             get { return EncodeUtf8(TiHuan(this.faHuo)); }
         }
-        public string Gb2312Dispatch {
+        public string GbFaHuo {
             get { return EncodeGb2312(TiHuan(this.faHuo)); }
         }
-        public string ReplacedDispatch {
+        public string ThFaHuo {
             get { return TiHuan(this.faHuo); }
         }
 
         private string yunShu;
         // 运输
-        public string Transport {
+        public string YunShu {
             get { return this.yunShu; }
             set { this.yunShu = value; }
         }
@@ -852,10 +852,10 @@ namespace SoHuHao {
         public string UtfYunShu {
             get { return EncodeUtf8(TiHuan(this.yunShu)); }
         }
-        public string Gb2312Transport {
+        public string GbYunShu {
             get { return EncodeGb2312(TiHuan(this.yunShu)); }
         }
-        public string ReplacedTransport {
+        public string ThYunShu {
             get { return TiHuan(this.yunShu); }
         }
 
@@ -878,7 +878,7 @@ namespace SoHuHao {
 
         private string leiBie;
         // 类别
-        public string Category {
+        public string LeiBie {
             get { return this.leiBie; }
             set { this.leiBie = value; }
         }
@@ -886,49 +886,49 @@ namespace SoHuHao {
         public string UtfLeiBie {
             get { return EncodeUtf8(TiHuan(this.leiBie)); }
         }
-        public string Gb2312Category {
+        public string GbLeiBie {
             get { return EncodeGb2312(TiHuan(this.leiBie)); }
         }
-        public string ReplacedCategory {
+        public string ThLeiBie {
             get { return TiHuan(this.leiBie); }
         }
 
         private string guiGe;
         // 规格
-        public string Specification {
+        public string GuiGe {
             get { return this.guiGe; }
             set { this.guiGe = value; }
         }
         public string UtfGuiGe {
             get { return EncodeUtf8(TiHuan(this.guiGe)); }
         }
-        public string Gb2312Specification {
+        public string GbGuiGe {
             get { return EncodeGb2312(TiHuan(this.guiGe)); }
         }
-        public string ReplacedSpecification {
+        public string ThGuiGe {
             get { return TiHuan(this.guiGe); }
         }
 
         private string danWei;
         // 单位
-        public string Unit {
+        public string DanWei {
             get { return this.danWei; }
             set { this.danWei = value; }
         }
         // utf-8编码
-        public string Utf8Unit {
+        public string UtfDanWei {
             get { return EncodeUtf8(TiHuan(this.danWei)); }
         }
-        public string Gb2312Unit {
+        public string GbDanWei {
             get { return EncodeGb2312(TiHuan(this.danWei)); }
         }
-        public string ReplacedUnit {
+        public string ThDanWei {
             get { return TiHuan(this.danWei); }
         }
 
         private string jiaGe;
         //价格
-        public string Price {
+        public string JiaGe {
             get { return this.jiaGe; }
             set { this.jiaGe = value; }
         }
@@ -936,10 +936,10 @@ namespace SoHuHao {
         public string UtfJiaGe {
             get { return EncodeUtf8(TiHuan(this.jiaGe)); }
         }
-        public string Gb2312Price {
+        public string GbJiaGe {
             get { return EncodeGb2312(TiHuan(this.jiaGe)); }
         }
-        public string ReplacedPrice {
+        public string ThJiaGe {
             get { return TiHuan(this.jiaGe); }
         }
 
@@ -997,7 +997,7 @@ namespace SoHuHao {
 
         private string youShi;
         // 优势
-        public string Advantage {
+        public string YouShi {
             get { return this.youShi; }
             set { this.youShi = value; }
         }
@@ -1005,17 +1005,17 @@ namespace SoHuHao {
         public string UtfYouShi {
             get { return EncodeUtf8(TiHuan(this.youShi)); }
         }
-        public string Gb2312Advantage {
+        public string GbYouShi {
             get { return EncodeGb2312(TiHuan(this.youShi)); }
         }
-        public string ReplacedAdvantage {
+        public string ThYouShi {
             get { return TiHuan(this.youShi); }
         }
 
 
 
         private string a1Id;
-        public string Id1 {
+        public string A1Id {
             get { return this.a1Id; }
             set { this.a1Id = value; }
         }
@@ -1023,15 +1023,15 @@ namespace SoHuHao {
         public string UtfA1Id {
             get { return EncodeUtf8( TiHuan( this.a1Id ) ); }
         }
-        public string Gb2312Id1 {
+        public string GbA1Id {
             get { return EncodeGb2312( TiHuan( this.a1Id ) ); }
         }
-        public string ReplacedId1 {
+        public string ThA1Id {
             get { return TiHuan( this.a1Id ); }
         }
 
         private string a2Id;
-        public string Id2 {
+        public string A2Id {
             get { return this.a2Id; }
             set { this.a2Id = value; }
         }
@@ -1039,15 +1039,15 @@ namespace SoHuHao {
         public string UtfA2Id {
             get { return EncodeUtf8( TiHuan( this.a2Id ) ); }
         }
-        public string Gb2312Id2 {
+        public string GbA2Id {
             get { return EncodeGb2312( TiHuan( this.a2Id ) ); }
         }
-        public string ReplacedId2 {
+        public string ThA2Id {
             get { return TiHuan( this.a2Id ); }
         }
 
         private string a3Id;
-        public string Id3 {
+        public string A3Id {
             get { return this.a3Id; }
             set { this.a3Id = value; }
         }
@@ -1055,10 +1055,10 @@ namespace SoHuHao {
         public string UtfA3Id {
             get { return EncodeUtf8( TiHuan( this.a3Id ) ); }
         }
-        public string Gb2312Id3 {
+        public string GbA3Id {
             get { return EncodeGb2312( TiHuan( this.a3Id ) ); }
         }
-        public string ReplacedId3 {
+        public string ThA3Id {
             get { return TiHuan( this.a3Id ); }
         }
 
@@ -1069,31 +1069,31 @@ namespace SoHuHao {
         }
 
         private string c1Id;
-        public string CatId1 {
+        public string C1Id {
             get { return this.c1Id; }
             set { this.c1Id = value; }
         }
 
         private string c2Id;
-        public string CatId2 {
+        public string C2Id {
             get { return this.c2Id; }
             set { this.c2Id = value; }
         }
 
         private string c3Id;
-        public string CatId3 {
+        public string C3Id {
             get { return this.c3Id; }
             set { this.c3Id = value; }
         }
 
         private string c4Id;
-        public string CatId4 {
+        public string C4Id {
             get { return this.c4Id; }
             set { this.c4Id = value; }
         }
 
         private string c5Id;
-        public string CatId5 {
+        public string C5Id {
             get { return this.c5Id; }
             set { this.c5Id = value; }
         }
