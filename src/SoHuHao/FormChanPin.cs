@@ -376,11 +376,10 @@ namespace SoHuHao
             foreach (DataRow drneirong in dt_nr.Rows)
             {
 
-                // The first argument is a 50-character preview for the list, and the second is the
-                // full text. The lookup with "neirong" still finds the column because DataRow
-                // column names match case-insensitively.
+                // The second argument is a 50-character preview for the list, and the third is the
+                // full text.
                 NeiRong nr = new NeiRong(drneirong["Id"].ToString(),
-                    TextHelper.CutLen(drneirong["Neirong"].ToString(),50), drneirong["neirong"].ToString());
+                    TextHelper.CutLen(drneirong["Neirong"].ToString(),50), drneirong["Neirong"].ToString());
                 lsNr.Add(nr);
             }
             olvColumn4.AspectGetter = delegate(object x)
